@@ -1,0 +1,290 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using clsConnection;
+
+namespace clsConnectionCR
+{
+    /// <summary>
+    /// OLE DB helpers for the SQL database. The connection string is read from the Setting table at
+    /// runtime. Connections opened by these helpers are not closed here; that is left to the caller
+    /// or the garbage collector.
+    /// </summary>
+    public class clsConnectionCR
+    {
+        OleDbConnection con;
+        /// <summary>
+        /// Each call opens a new connection and replaces the stored field. The caller owns the
+        /// returned open connection.
+        /// </summary>
+        public OleDbConnection getcon()
+        {
+            con = new OleDbConnection(getConnectionString());
+            con.Open();
+            return con;
+        }
+        public OleDbConnection getconAccess()
+        {
+            // getconAccess and getconTmp both use the same Access connection string.
+            con = new OleDbConnection(clsPublicVaribles.AccessConnection);
+            con.Open();
+            return con;
+        }
+        public OleDbConnection getconTmp()
+        {
+            con = new OleDbConnection(clsPublicVaribles.AccessConnection);
+            con.Open();
+            return con;
+        }
+        /// <summary>
+        /// Opens a fresh connection for every call. The variant that takes a connection uses the
+        /// caller's connection instead.
+        /// </summary>
+        public DataSet getDataSet(string QryString)
+        {
+            clsConnectionCR obj = new clsConnectionCR();
+            OleDbDataAdapter MyCommand = new OleDbDataAdapter();
+            MyCommand.SelectCommand = new OleDbCommand(QryString, obj.getcon());
+            DataSet DS = new DataSet();
+            MyCommand.Fill(DS);
+            return DS;
+        }
+        public DataSet getDataSet(string QryString, OleDbConnection con)
+        {
+            OleDbDataAdapter MyCommand = new OleDbDataAdapter();
+            MyCommand.SelectCommand = new OleDbCommand(QryString, con);
+            DataSet DS = new DataSet();
+            MyCommand.Fill(DS);
+            return DS;
+        }
+        public DataTable getDataTable(string QryString)
+        {
+            clsConnectionCR obj = new clsConnectionCR();
+            DataTable Dt = new DataTable();
+            OleDbDataAdapter MyCommand = new OleDbDataAdapter(QryString, obj.getcon());
+            MyCommand.Fill(Dt);
+            return Dt;
+        }
+        public DataTable getDataTable(string QryString, OleDbConnection con)
+        {
+            DataTable Dt = new DataTable();
+            OleDbDataAdapter MyCommand = new OleDbDataAdapter(QryString, con);
+            MyCommand.Fill(Dt);
+            return Dt;
+        }
+        private DataTable getDataTableWithParams(string QryString, params object[] Values)
+        {
+            clsConnectionCR obj = new clsConnectionCR();
+            DataTable Dt = new DataTable();
+            OleDbCommand objCmd = new OleDbCommand(QryString, obj.getcon());
+            for (int i = 0; i < Values.Length; i++)
+            {
+                objCmd.Parameters.AddWithValue("@p" + i, Values[i] ?? string.Empty);
+            }
+            OleDbDataAdapter MyCommand = new OleDbDataAdapter(objCmd);
+            MyCommand.Fill(Dt);
+            return Dt;
+        }
+        public void ExecuteQuery(string Qry)
+        {
+            clsConnectionCR obj = new clsConnectionCR();
+            OleDbCommand objCmd = new OleDbCommand(Qry, obj.getcon());
+            objCmd.ExecuteNonQuery();
+            obj = null;
+        }
+        public void ExecuteQuery(string Qry, OleDbConnection conn)
+        {
+            OleDbCommand objCmd = new OleDbCommand(Qry, conn);
+            objCmd.ExecuteNonQuery();
+        }
+        /// <summary>
+        /// The command runs inside a transaction that is committed immediately. If ExecuteNonQuery
+        /// throws, Commit is skipped.
+        /// </summary>
+        public void ExecuteQuery(string Qry, bool BeginTranCommitTran)
+        {
+            clsConnectionCR obj = new clsConnectionCR();
+            OleDbConnection con = obj.getcon();
+            OleDbCommand objCmd;
+            OleDbTransaction myTransaction = con.BeginTransaction();
+            objCmd = new OleDbCommand(Qry, con);
+            objCmd.ExecuteNonQuery();
+            myTransaction.Commit();
+            obj = null;
+        }
+        /// <summary>
+        /// Throws if the query returns no row, because ExecuteScalar then gives null.
+        /// </summary>
+        public string getExecuteQuery(string Qry, OleDbConnection conn)
+        {
+            OleDbCommand objCmd = new OleDbCommand(Qry, conn);
+            return objCmd.ExecuteScalar().ToString();
+        }
+        /// <summary>
+        /// Returns "" when the query yields no row. The scalar query runs twice, once for the check
+        /// and once for the value.
+        /// </summary>
+        public string getExecuteQuery(string Qry)
+        {
+            OleDbCommand objCmd = new OleDbCommand(Qry, getcon());
+            String s = "";
+            if (objCmd.ExecuteScalar() != null)
+            {
+                s = objCmd.ExecuteScalar().ToString();
+            }
+            return s;
+        }
+        public void MsgInfo(string Msg, string Caption)
+        {
+            MessageBoxButtons btn = MessageBoxButtons.OK;
+            MessageBoxIcon mbi = MessageBoxIcon.Information;
+            MessageBoxDefaultButton def = MessageBoxDefaultButton.Button1;
+            XtraMessageBox.Show(Msg, Caption, btn, mbi, def);
+        }
+        public void MsgError(string Msg, string Caption)
+        {
+            MessageBoxButtons btn = MessageBoxButtons.OK;
+            MessageBoxIcon mbi = MessageBoxIcon.Error;
+            MessageBoxDefaultButton def = MessageBoxDefaultButton.Button1;
+            XtraMessageBox.Show(Msg, Caption, btn, mbi, def);
+        }
+        public void MsgQuestion(string Msg, string Caption)
+        {
+            MessageBoxButtons btn = MessageBoxButtons.OK;
+            MessageBoxIcon mbi = MessageBoxIcon.Question;
+            MessageBoxDefaultButton def = MessageBoxDefaultButton.Button1;
+            XtraMessageBox.Show(Msg, Caption, btn, mbi, def);
+        }
+        public void MsgWarning(string Msg, string Caption)
+        {
+            MessageBoxButtons btn = MessageBoxButtons.OK;
+            MessageBoxIcon mbi = MessageBoxIcon.Warning;
+            MessageBoxDefaultButton def = MessageBoxDefaultButton.Button1;
+            XtraMessageBox.Show(Msg, Caption, btn, mbi, def);
+        }
+        /// <summary>
+        /// For YesNo and OKCancel, any other result (for example, closing the box) is reported as
+        /// No or Cancel. Any other button set shows a plain OK box and always returns OK.
+        /// </summary>
+        public DialogResult MsgQuestion(string Msg, string Caption, MessageBoxButtons btn)
+        {
+            MessageBoxIcon mbi = MessageBoxIcon.Question;
+            MessageBoxDefaultButton def = MessageBoxDefaultButton.Button1;
+            switch (btn)
+            {
+                case MessageBoxButtons.YesNo:
+                    DialogResult dlgYesNo = XtraMessageBox.Show(Msg, Caption, btn, mbi, def);
+                    return ((dlgYesNo == DialogResult.Yes) ? DialogResult.Yes : DialogResult.No);
+
+                case MessageBoxButtons.OKCancel:
+                    DialogResult dlgOKCancel = XtraMessageBox.Show(Msg, Caption, btn, mbi, def);
+                    return ((dlgOKCancel == DialogResult.OK) ? DialogResult.OK : DialogResult.Cancel);
+
+            }
+
+            MessageBoxButtons btnDefault = MessageBoxButtons.OK;
+            MessageBoxIcon mbiDefault = MessageBoxIcon.Question;
+            MessageBoxDefaultButton defDefault = MessageBoxDefaultButton.Button1;
+            DialogResult dlgDefault = XtraMessageBox.Show(Msg, Caption, btnDefault, mbiDefault, defDefault);
+
+            return DialogResult.OK;
+        }
+        /// <summary>
+        /// Drops sub-second precision and uses a 12-hour clock with AM/PM. For example, 14:05:09 on
+        /// 3 Jan 2024 becomes "2024-1-3 2:05:09 PM". The AM/PM marker follows the current culture.
+        /// </summary>
+        public string getDateTime()
+        {
+            DateTime DT = new DateTime();
+            int Yr = DateTime.Now.Date.Year;
+            int Mon = DateTime.Now.Date.Month;
+            int Dt = DateTime.Now.Date.Day;
+            int Hr = DateTime.Now.TimeOfDay.Hours;
+            int Min = DateTime.Now.TimeOfDay.Minutes;
+            int Sec = DateTime.Now.TimeOfDay.Seconds;
+            DT = new DateTime(Yr, Mon, Dt, Hr, Min, Sec);
+            return string.Format("{0:yyyy-M-d h:mm:ss tt}", DT);
+            
+        }
+        public string getDateTime(DateTime DT)
+        {
+            DateTime TmpDt = new DateTime(DT.Date.Year, DT.Date.Month, DT.Date.Day, DT.TimeOfDay.Hours, DT.TimeOfDay.Minutes, DT.TimeOfDay.Seconds);
+            return string.Format("{0:yyyy-M-d h:mm:ss tt}", TmpDt);
+        }
+        public string CreateQry(string OriginalQry, XtraForm OriginalForm)
+        {
+            String tmp = "";
+            return tmp;
+        }
+        public string CreateQry(string OriginalQry, Form OriginalForm)
+        {
+            String tmp = "";
+            return tmp;
+        }
+        /// <summary>
+        /// Reads the SQL connection string from the Setting table through clsConnection. Every
+        /// getcon call repeats this lookup.
+        /// </summary>
+        private string getConnectionString()
+        {
+            clsConnection.clsConnection cls = new clsConnection.clsConnection();
+
+            return cls.getExecuteQuery("Select SettingValue From Setting Where SettingName='SQLCONNECTION'");
+        }
+        /// <summary>
+        /// Adds a VARCHAR(3) SMSSENTYN flag column to each listed table that lacks it. Running this
+        /// again makes no changes, because each ALTER is guarded by CheckTableColumn.
+        /// </summary>
+        public void UpdateDataTable()
+        {
+            clsConnectionCR con = new clsConnectionCR();
+            if (!CheckTableColumn("PIPDAMAS", "SMSSENTYN")) { con.ExecuteQuery("ALTER TABLE PIPDAMAS ADD SMSSENTYN VARCHAR(3)"); }
+            if (!CheckTableColumn("PIMAMAST", "SMSSENTYN")) { con.ExecuteQuery("ALTER TABLE PIMAMAST ADD SMSSENTYN VARCHAR(3)"); }
+            if (!CheckTableColumn("MMMEMBER", "SMSSENTYN")) { con.ExecuteQuery("ALTER TABLE MMMEMBER ADD SMSSENTYN VARCHAR(3)"); }
+            if (!CheckTableColumn("LOANMAST", "SMSSENTYN")) { con.ExecuteQuery("ALTER TABLE LOANMAST ADD SMSSENTYN VARCHAR(3)"); }
+            if (!CheckTableColumn("CSAVMAST", "SMSSENTYN")) { con.ExecuteQuery("ALTER TABLE CSAVMAST ADD SMSSENTYN VARCHAR(3)"); }
+            if (!CheckTableColumn("SAVEMAST", "SMSSENTYN")) { con.ExecuteQuery("ALTER TABLE SAVEMAST ADD SMSSENTYN VARCHAR(3)"); }
+            if (!CheckTableColumn("FDMASTER", "SMSSENTYN")) { con.ExecuteQuery("ALTER TABLE FDMASTER ADD SMSSENTYN VARCHAR(3)"); }
+            if (!CheckTableColumn("OMSAVEMAST", "SMSSENTYN")) { con.ExecuteQuery("ALTER TABLE OMSAVEMAST ADD SMSSENTYN VARCHAR(3)"); }
+            if (!CheckTableColumn("DSAVEMAST", "SMSSENTYN")) { con.ExecuteQuery("ALTER TABLE DSAVEMAST ADD SMSSENTYN VARCHAR(3)"); }
+            if (!CheckTableColumn("TRANMAST", "SMSSENTYN")) { con.ExecuteQuery("ALTER TABLE TRANMAST ADD SMSSENTYN VARCHAR(3)"); }
+            if (!CheckTableColumn("PIPGTRAN", "SMSSENTYN")) { con.ExecuteQuery("ALTER TABLE PIPGTRAN ADD SMSSENTYN VARCHAR(3)"); }
+        }
+        /// <summary>
+        /// Matches by name against sysobjects of any type, not only tables.
+        /// </summary>
+        public bool ObjectExists(string ObName)
+        {
+            clsConnectionCR cls = new clsConnectionCR();
+            bool res = false;
+            DataTable dt = cls.getDataTableWithParams("SELECT * FROM sysobjects WHERE Name=?", ObName);
+            if (dt.Rows.Count >= 1)
+            {
+                res = true;
+            }
+            return res;
+        }
+        /// <summary>
+        /// Looks up the table's object id, then searches syscolumns for the column under that id.
+        /// If the table does not exist, Rows[0] throws instead of returning false.
+        /// </summary>
+        public bool CheckTableColumn(string TableName, string ColName)
+        {
+            clsConnectionCR cls = new clsConnectionCR();
+            bool res = false;
+            DataTable dt = cls.getDataTableWithParams("SELECT * FROM sysobjects WHERE Name=?", TableName);
+            string ID = dt.Rows[0]["ID"].ToString();
+            // The id is concatenated into the query rather than passed as a parameter. It comes
+            // from the numeric sysobjects id read above.
+            DataTable Dt = cls.getDataTableWithParams("SELECT * FROM syscolumns WHERE id=" + Convert.ToDouble(ID) + " and Name=?", ColName);
+            if (Dt.Rows.Count >= 1)
+            {
+                res = true;
+            }
+            return res;
+        }
+
+    }
+}
