@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using clsPublicVaribles;
 using clsCommonFunctions;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
@@ -36,7 +35,7 @@ namespace QuickSMS
                 UserLookAndFeel.Default.SetSkinStyle("Summer 2008");
                 // frmHistory compares this version with 9.2 to decide whether grid filtering is
                 // allowed.
-                clsPublicVaribles.clsPublicVaribles.CurrentVersion = "9.1";
+                clsPublicVaribles.CurrentVersion = "9.1";
                 
 
                 // The static connection is prepared before any form runs so that the helpers using

@@ -10,7 +10,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors.Controls;
 using System.Xml.Xsl;
 

@@ -159,7 +159,7 @@ namespace QuickSMS
 
                 // Filtering is turned on only when CurrentVersion is 9.2 or higher. At the 9.1 set
                 // in Main, it stays off.
-                if (Convert.ToDouble(clsPublicVaribles.clsPublicVaribles.CurrentVersion) >= 9.2)
+                if (Convert.ToDouble(clsPublicVaribles.CurrentVersion) >= 9.2)
                 {
                     gvHistory.OptionsCustomization.AllowFilter = true;
                 }
@@ -255,7 +255,7 @@ namespace QuickSMS
                 gvHistory.Columns["Phone"].AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
                 gvHistory.Columns["Phone"].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
 
-                if (Convert.ToDouble(clsPublicVaribles.clsPublicVaribles.CurrentVersion) >= 9.2)
+                if (Convert.ToDouble(clsPublicVaribles.CurrentVersion) >= 9.2)
                 {
                     gvHistory.OptionsCustomization.AllowFilter = true;
                 }

@@ -1,0 +1,22 @@
+-- Stand-in for the bank's SQL Server database: the tables and columns QuickSMS reads (the
+-- collectors, the SMS generator, the expense limits and a category's SQL query), made into a
+-- SQLite file with `sqlite3 bank.db < bank.sql` and named by the SQLCONNECTION setting as
+-- Provider=SQLOLEDB;Data Source=/path/bank.db. The SMSSENTYN and LIMITAMT columns are left out:
+-- the program adds them itself. sysobjects and syscolumns answer the program's catalogue
+-- lookups from SQLite's own, comparing names regardless of case as SQL Server does.
+CREATE TABLE TRANMAST (RecGUID TEXT, RNO TEXT, ACNO TEXT, ANO TEXT, TRANDATE DATETIME, TRANTYPE TEXT, CR_AMT DOUBLE DEFAULT 0, DR_AMT DOUBLE DEFAULT 0, M_TYPE TEXT, RptMod TEXT, Cr_Ac TEXT, Narration TEXT);
+CREATE TABLE PIPGTRAN (RecGUID TEXT, RNO TEXT, NUM TEXT, TRANDATE DATETIME, CR_AMT DOUBLE DEFAULT 0, DR_AMT DOUBLE DEFAULT 0, RptMod TEXT);
+CREATE TABLE PIPDAMAS (ANO TEXT, NUM TEXT, MemNo TEXT, NAME TEXT, OP_DT DATETIME, CL_DT DATETIME, DailyAmt DOUBLE, ROI DOUBLE, Period INTEGER, PHONE1 TEXT);
+CREATE TABLE PIPAGENT (ANO TEXT, ANAME TEXT, PHONE1 TEXT);
+CREATE TABLE PIMAMAST (ANO TEXT, NUM TEXT, MemNo TEXT, NAME TEXT, OP_DT DATETIME, CL_DT DATETIME, MonthlyAmt DOUBLE, ROI DOUBLE, Period INTEGER, PHONE1 TEXT);
+CREATE TABLE MMMEMBER (MNO TEXT, NAME TEXT, RPHONE1 TEXT, OP_DT DATETIME);
+CREATE TABLE LOANMAST (LNO TEXT, MNO TEXT, LoanType TEXT, SecDate DATETIME, LoanAmt DOUBLE, InstAmt DOUBLE, LimitMonth INTEGER, InstFrom DATETIME);
+CREATE TABLE CSAVMAST (CsNo TEXT, MemNo TEXT, MName TEXT, Op_Dt DATETIME, MonthlyAmt DOUBLE);
+CREATE TABLE SAVEMAST (SNO TEXT, MemNo TEXT, Name TEXT, OP_DT DATETIME, PHONE1 TEXT);
+CREATE TABLE FDMASTER (FdrNo TEXT, AcNo TEXT, SCHEME TEXT, FD_TYPE TEXT, FD_DATE DATETIME, MATU_DATE DATETIME, PMONTH INTEGER, PDAY INTEGER, FD_Amt DOUBLE, Matu_Amt DOUBLE, Cl_dt DATETIME);
+CREATE TABLE FDMEMBER (AcNo TEXT, Name TEXT, Phone1 TEXT);
+CREATE TABLE OMSAVEMAST (SNO TEXT, MemNo TEXT, Name TEXT, Op_Dt DATETIME, PHONE1 TEXT, MonthlyAmt DOUBLE);
+CREATE TABLE DSAVEMAST (SNO TEXT, MemNo TEXT, Name TEXT, Op_Dt DATETIME, PHONE1 TEXT);
+CREATE TABLE ACC_MAST (Name TEXT, AType TEXT);
+CREATE VIEW sysobjects AS SELECT name COLLATE NOCASE AS Name, rowid AS ID, type AS xtype FROM sqlite_master WHERE type IN ('table', 'view');
+CREATE VIEW syscolumns AS SELECT m.rowid AS id, p.name COLLATE NOCASE AS Name FROM sqlite_master m, pragma_table_info(m.name) p WHERE m.type = 'table';

@@ -1,0 +1,143 @@
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Mono.Data.Sqlite;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace QuickSMS.Tests
+{
+    /// <summary>One thread runs every form of every test, the way the program runs them on its own.</summary>
+    public static class Ui
+    {
+        static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            var t = new Thread(() => { foreach (var a in queue.GetConsumingEnumerable()) a(); }) { IsBackground = true };
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+        }
+
+        public static void Run(Action action)
+        {
+            Exception error = null;
+            using (var done = new ManualResetEventSlim())
+            {
+                queue.Add(() => { try { action(); Application.DoEvents(); } catch (Exception e) { error = e; } finally { done.Set(); } });
+                done.Wait();
+            }
+            if (error != null) throw new Exception(error.Message, error);
+        }
+
+        /// <summary>Runs open; when it shows a form of type T (modally), use is called on it and the form is then closed.</summary>
+        public static void WhenShown<T>(Action<T> use) where T : Form
+        {
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                Application.Idle -= idle;
+                try { use(form); } finally { if (!form.IsDisposed && form.Visible) form.Close(); }
+            };
+            Application.Idle += idle;
+        }
+
+        /// <summary>Answers every message box with the given result and returns the list of texts shown.</summary>
+        public static System.Collections.Generic.List<string> AnswerMessages(DialogResult answer)
+        {
+            XtraMessageBox.Shown.Clear();
+            XtraMessageBox.Answer = (text, caption, buttons) => buttons == MessageBoxButtons.OK ? DialogResult.OK : answer;
+            return XtraMessageBox.Shown;
+        }
+    }
+
+    public static class Priv
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static;
+        public static T Get<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, Any).GetValue(target);
+        }
+        public static object Call(object target, string name, params object[] args)
+        {
+            var m = target.GetType().GetMethods(Any).First(x => x.Name == name && x.GetParameters().Length == args.Length);
+            try { return m.Invoke(target, args); }
+            catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+        public static void Click(object form, string button)
+        {
+            Get<Button>(form, button).PerformClick();
+        }
+    }
+
+    /// <summary>The test folder's BaseMent.mdb and a bank database, made fresh from their scripts.</summary>
+    public static class Db
+    {
+        public static string Folder { get { return Application.StartupPath; } }
+        public static string BaseMent { get { return Path.Combine(Folder, "BaseMent.mdb"); } }
+
+        public static void Exec(string file, string sql, params object[] values)
+        {
+            using (var c = new SqliteConnection("Data Source=" + file))
+            {
+                c.Open();
+                using (var cmd = c.CreateCommand())
+                {
+                    cmd.CommandText = sql;
+                    foreach (var v in values) cmd.Parameters.Add(new SqliteParameter { Value = v });
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        public static object Scalar(string file, string sql)
+        {
+            using (var c = new SqliteConnection("Data Source=" + file))
+            {
+                c.Open();
+                using (var cmd = c.CreateCommand()) { cmd.CommandText = sql; return cmd.ExecuteScalar(); }
+            }
+        }
+
+        /// <summary>Empties every table of BaseMent.mdb and puts back the rows its script starts with.</summary>
+        public static void Reset()
+        {
+            var script = File.ReadAllText(Path.Combine(Folder, "BaseMent.sql"));
+            var tables = script.Split('\n').Where(l => l.StartsWith("CREATE TABLE ")).Select(l => l.Split(' ')[2]);
+            var inserts = string.Join("\n", script.Split(';').Where(s => s.Trim().Split('\n').Any(l => l.StartsWith("INSERT"))).Select(s => s.Trim() + ";"));
+            Exec(BaseMent, string.Join(";", tables.Select(t => "DELETE FROM " + t)) + ";DELETE FROM sqlite_sequence;" + inserts);
+        }
+
+        /// <summary>The settings a first start would save, with the given changes.</summary>
+        public static void Settings(params string[] nameValues)
+        {
+            var values = new System.Collections.Generic.Dictionary<string, string>
+            {
+                { "PORT", "/dev/null" }, { "MESSAGECENTRE", "+919822078000" }, { "SQLCONNECTION", "" }, { "REFRESHSEND", "30000" },
+                { "REFRESHCOLLECT", "30000" }, { "REFRESHCOLLECTOTHER", "30000" }, { "PREFIXSOCIETY", " -SOCIETY" }, { "MAXSMSPERDAY", "0" },
+            };
+            for (int i = 0; i < nameValues.Length; i += 2) values[nameValues[i]] = nameValues[i + 1];
+            Exec(BaseMent, "DELETE FROM SETTING");
+            foreach (var kv in values) Exec(BaseMent, "INSERT INTO SETTING (SettingName,SettingValue) VALUES (?,?)", kv.Key, kv.Value);
+        }
+
+        /// <summary>A new bank database made from stubs/BankSql/bank.sql; returns its connection string.</summary>
+        public static string NewBank()
+        {
+            var file = Path.Combine(Folder, "bank.db");
+            if (File.Exists(file)) File.Delete(file);
+            SqliteConnection.CreateFile(file);
+            Exec(file, File.ReadAllText(Path.Combine(Folder, "bank.sql")));
+            return "Provider=SQLOLEDB;Data Source=" + file;
+        }
+
+        public static string BankFile { get { return Path.Combine(Folder, "bank.db"); } }
+    }
+}
