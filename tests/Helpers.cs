@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using QuickSMS;
 using Mono.Data.Sqlite;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -33,6 +34,32 @@ namespace QuickSMS.Tests
                 done.Wait();
             }
             if (error != null) throw new Exception(error.Message, error);
+        }
+
+        /// <summary>The main window, started the way Program.Main starts it behind its expiry check.</summary>
+        public static mdiQuickSMS OpenMain()
+        {
+            mdiQuickSMS form = null;
+            Run(() =>
+            {
+                clsPublicVaribles.CurrentVersion = "9.1";
+                clsConnection.clsConnectionStatic.getcon();
+                form = new mdiQuickSMS();
+                form.Show();
+            });
+            return form;
+        }
+
+        public static void Close(Form form)
+        {
+            Run(() =>
+            {
+                var keep = XtraMessageBox.Answer;
+                XtraMessageBox.Answer = (t, c, b) => DialogResult.Yes;
+                form.Close();
+                form.Dispose();
+                XtraMessageBox.Answer = keep;
+            });
         }
 
         /// <summary>Runs open; when it shows a form of type T (modally), use is called on it and the form is then closed.</summary>

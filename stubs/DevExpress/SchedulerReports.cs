@@ -88,8 +88,9 @@ namespace DevExpress.XtraScheduler
         public AppointmentMappingInfo Mappings { get; } = new AppointmentMappingInfo();
         public List<AppointmentCustomFieldMapping> CustomFieldMappings { get; } = new List<AppointmentCustomFieldMapping>();
         public bool ResourceSharing { get; set; }
-        public object DataSource { get; set; }
-        public string DataMember { get; set; }
+        object dataSource; string dataMember;
+        public object DataSource { get { return dataSource; } set { dataSource = value; Owner.OnChanged(); } }
+        public string DataMember { get { return dataMember; } set { dataMember = value; Owner.OnChanged(); } }
 
         DataTable Table
         {
