@@ -133,6 +133,23 @@ namespace QuickSMS.Tests
             }
         }
 
+        /// <summary>Each row of the query as its values joined by '|'.</summary>
+        public static string[] Rows(string file, string sql)
+        {
+            var rows = new System.Collections.Generic.List<string>();
+            using (var c = new SqliteConnection("Data Source=" + file))
+            {
+                c.Open();
+                using (var cmd = c.CreateCommand())
+                {
+                    cmd.CommandText = sql;
+                    using (var r = cmd.ExecuteReader())
+                        while (r.Read()) rows.Add(string.Join("|", Enumerable.Range(0, r.FieldCount).Select(i => Convert.ToString(r.GetValue(i)))));
+                }
+            }
+            return rows.ToArray();
+        }
+
         /// <summary>Empties every table of BaseMent.mdb and puts back the rows its script starts with.</summary>
         public static void Reset()
         {

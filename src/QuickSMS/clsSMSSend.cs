@@ -36,7 +36,8 @@ namespace QuickSMS
             read = new byte[port.BytesToRead];
             port.Read(read, 0, read.Length);
 
-            tmp = port.ReadExisting();
+            // Mono's ReadExisting waits for data when none is there, so it is read only when some is.
+            tmp = port.BytesToRead > 0 ? port.ReadExisting() : "";
             //put the command into sending mode 
            port.WriteLine("AT+CMGS=" + Convert.ToString(smscLen) + "\r");
             // Waits for the modem's prompt before the PDU is written.

@@ -42,6 +42,8 @@ namespace QuickSMS
             if (Convert.ToDouble(clsPublicVaribles.CurrentVersion) == 9.1)
             {
                 cboCategory.Properties.Items.Add("ALL");
+                // "ALL" has no query of its own, so the query list keeps the same positions.
+                cboCategoryQRY.Properties.Items.Add("");
                 clsFunc.AddDataInComboBox("SELECT CATANAME,SQLQUERY FROM CATAMAST WHERE SYSTEMCATA='N'", cboCategory, cboCategoryQRY);
             }
             else
