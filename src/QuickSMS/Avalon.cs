@@ -559,7 +559,8 @@ namespace QuickSMS {
         {
             // Opens the Device Manager snap-in so the user can see which COM port the modem was
             // given.
-            System.Diagnostics.Process.Start("devmgmt.msc");   
+            // Mono does not hand a document to the desktop's opener itself, so xdg-open is named.
+            System.Diagnostics.Process.Start("xdg-open", "devmgmt.msc");   
         }        
 		
 	}

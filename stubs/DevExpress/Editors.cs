@@ -119,7 +119,7 @@ namespace DevExpress.XtraEditors
         public DateEdit() { Properties = new RepositoryItemDateEdit(this); Format = DateTimePickerFormat.Custom; CustomFormat = "dd/MM/yyyy"; }
         public RepositoryItemDateEdit Properties { get; private set; }
         public DateTime DateTime { get { return Value; } set { Value = value; } }
-        public object EditValue { get { return Value; } set { Value = Convert.ToDateTime(value); } }
+        public object EditValue { get { return Value; } set { Value = value == null ? DateTime.Today : Convert.ToDateTime(value); } }
         public event EventHandler EditValueChanged;
         protected override void OnValueChanged(EventArgs e)
         {

@@ -100,8 +100,8 @@ namespace DevExpress.XtraGrid.Columns
         readonly GridView view;
         internal GridColumnCollection(GridView view) { this.view = view; }
         public GridColumn this[int index] { get { return (GridColumn)List[index]; } }
-        /// <summary>The column bound to the field, or null when there is none.</summary>
-        public GridColumn this[string fieldName] { get { return List.Cast<GridColumn>().FirstOrDefault(c => c.FieldName == fieldName); } }
+        /// <summary>The column bound to the field (names compared regardless of case, as the DataTable does), or null.</summary>
+        public GridColumn this[string fieldName] { get { return List.Cast<GridColumn>().FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase)); } }
         public GridColumn Add(GridColumn column) { List.Add(column); return column; }
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) List.Add(c); }
         public int IndexOf(GridColumn column) { return List.IndexOf(column); }
@@ -260,7 +260,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             LayoutChanged();
             int old = focusedRowHandle;
             focusedRowHandle = RowCount > 0 ? 0 : InvalidRowHandle;
-            if (focusedRowHandle != old || RowCount > 0) RaiseFocused(old);
+            if (RowCount > 0) RaiseFocused(old);
         }
 
         internal void LayoutChanged()
