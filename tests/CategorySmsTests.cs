@@ -18,7 +18,7 @@ namespace QuickSMS.Tests
         static frmCATSMS OpenCategorySms()
         {
             frmCATSMS form = null;
-            Ui.Run(() => { form = new frmCATSMS(); form.Show(); });
+            Ui.Run(() => { clsConnection.clsConnectionStatic.getcon(); form = new frmCATSMS(); form.Show(); });
             return form;
         }
 

@@ -36,14 +36,20 @@ namespace QuickSMS.Tests
             if (error != null) throw new Exception(error.Message, error);
         }
 
+        /// <summary>What Program.Main does before its first window: the edition and the shared connection.</summary>
+        public static void StartLikeMain()
+        {
+            clsPublicVaribles.CurrentVersion = "9.1";
+            clsConnection.clsConnectionStatic.getcon();
+        }
+
         /// <summary>The main window, started the way Program.Main starts it behind its expiry check.</summary>
         public static mdiQuickSMS OpenMain()
         {
             mdiQuickSMS form = null;
             Run(() =>
             {
-                clsPublicVaribles.CurrentVersion = "9.1";
-                clsConnection.clsConnectionStatic.getcon();
+                StartLikeMain();
                 form = new mdiQuickSMS();
                 form.Show();
             });
@@ -62,13 +68,13 @@ namespace QuickSMS.Tests
             });
         }
 
-        /// <summary>Runs open; when it shows a form of type T (modally), use is called on it and the form is then closed.</summary>
-        public static void WhenShown<T>(Action<T> use) where T : Form
+        /// <summary>When a form of type T (whose title starts so) is next shown modally, use is called on it and the form is then closed.</summary>
+        public static void WhenShown<T>(Action<T> use, string titleStart = "") where T : Form
         {
             EventHandler idle = null;
             idle = (s, e) =>
             {
-                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal && f.Text.StartsWith(titleStart));
                 if (form == null) return;
                 Application.Idle -= idle;
                 try { use(form); } finally { if (!form.IsDisposed && form.Visible) form.Close(); }

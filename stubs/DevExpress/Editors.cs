@@ -119,6 +119,8 @@ namespace DevExpress.XtraEditors
         public DateEdit() { Properties = new RepositoryItemDateEdit(this); Format = DateTimePickerFormat.Custom; CustomFormat = "dd/MM/yyyy"; }
         public RepositoryItemDateEdit Properties { get; private set; }
         public DateTime DateTime { get { return Value; } set { Value = value; } }
+        /// <summary>Setting the text parses it as a date in the current culture.</summary>
+        public override string Text { get { return base.Text; } set { DateTime d; if (DateTime.TryParse(value, out d)) Value = d; } }
         public object EditValue { get { return Value; } set { Value = value == null ? DateTime.Today : Convert.ToDateTime(value); } }
         public event EventHandler EditValueChanged;
         protected override void OnValueChanged(EventArgs e)
