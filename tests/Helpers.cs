@@ -25,14 +25,18 @@ namespace QuickSMS.Tests
             t.Start();
         }
 
+        static Exception shownError;
+
         public static void Run(Action action)
         {
             Exception error = null;
+            shownError = null;
             using (var done = new ManualResetEventSlim())
             {
                 queue.Add(() => { try { action(); Application.DoEvents(); } catch (Exception e) { error = e; } finally { done.Set(); } });
                 done.Wait();
             }
+            if (error == null) error = shownError;
             if (error != null) throw new Exception(error.Message, error);
         }
 
@@ -77,7 +81,9 @@ namespace QuickSMS.Tests
                 var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal && f.Text.StartsWith(titleStart));
                 if (form == null) return;
                 Application.Idle -= idle;
-                try { use(form); } finally { if (!form.IsDisposed && form.Visible) form.Close(); }
+                try { use(form); }
+                catch (Exception error) { shownError = error; }
+                finally { if (!form.IsDisposed && form.Visible) form.Close(); }
             };
             Application.Idle += idle;
         }

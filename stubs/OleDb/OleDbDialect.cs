@@ -75,6 +75,8 @@ namespace System.Data.OleDb
                     continue;
                 }
                 string code = part.Value;
+                // An alias that SQLite reserves but the providers do not (e.g. "AS LIMIT") is quoted.
+                code = Regex.Replace(code, @"\bAS\s+(LIMIT|OFFSET)\b", "AS [$1]", RegexOptions.IgnoreCase);
                 if (jet)
                 {
                     code = Regex.Replace(code, @"#([^#]+)#", m =>
