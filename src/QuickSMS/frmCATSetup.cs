@@ -34,6 +34,7 @@ namespace QuickSMS
         private GridControl gcCategory;
         private GridView gvCategory;
         private SimpleButton btnDelete;
+        private SimpleButton btnSave;
         private LabelControl lblActive;
         /// <summary>
         /// DTActive is public, but nothing in this form fills it. The active grid is bound directly
@@ -237,6 +238,7 @@ namespace QuickSMS
             this.groupControl1 = new GroupControl();
             this.lblActive = new LabelControl();
             this.btnDelete = new SimpleButton();
+            this.btnSave = new SimpleButton();
             this.gcActive = new GridControl();
             this.gvActive = new GridView();
             this.gcCATType = new GridControl();
@@ -254,6 +256,7 @@ namespace QuickSMS
             base.SuspendLayout();
             this.groupControl1.Controls.Add(this.lblActive);
             this.groupControl1.Controls.Add(this.btnDelete);
+            this.groupControl1.Controls.Add(this.btnSave);
             this.groupControl1.Controls.Add(this.gcActive);
             this.groupControl1.Controls.Add(this.gcCATType);
             this.groupControl1.Controls.Add(this.gcCategory);
@@ -273,6 +276,12 @@ namespace QuickSMS
             this.btnDelete.TabIndex = 3;
             this.btnDelete.Text = "&Delete";
             this.btnDelete.Click += new EventHandler(this.btnDelete_Click);
+            this.btnSave.Location = new Point(0x221, 0xd3);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new Size(0x57, 30);
+            this.btnSave.TabIndex = 5;
+            this.btnSave.Text = "&Save";
+            this.btnSave.Click += new EventHandler(this.btnSave_Click);
             this.gcActive.Location = new Point(6, 0x130);
             this.gcActive.MainView = this.gvActive;
             this.gcActive.Name = "gcActive";
