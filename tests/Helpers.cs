@@ -169,6 +169,9 @@ namespace QuickSMS.Tests
             var tables = script.Split('\n').Where(l => l.StartsWith("CREATE TABLE ")).Select(l => l.Split(' ')[2]);
             var inserts = string.Join("\n", script.Split(';').Where(s => s.Trim().Split('\n').Any(l => l.StartsWith("INSERT"))).Select(s => s.Trim() + ";"));
             Exec(BaseMent, string.Join(";", tables.Select(t => "DELETE FROM " + t)) + ";DELETE FROM sqlite_sequence;" + inserts);
+            // The templates a previous main window loaded stay active in the process; a fresh start has none.
+            foreach (var category in typeof(clsDefaultSettings).GetNestedTypes().Where(t => t.Name != "General"))
+                foreach (var field in category.GetFields(BindingFlags.Public | BindingFlags.Static)) field.SetValue(null, "");
         }
 
         /// <summary>The settings a first start would save, with the given changes.</summary>
