@@ -72,12 +72,12 @@ namespace QuickSMS
             foreach (DataRow RRecord in DTRecords.Rows)
             {
                 SMSMessage = clsDefaultSettings.PIPG.getMonthlyDepositSMSString
-                            .Replace("~ACNO", RRecord["ACNO"].ToString())
-                            .Replace("~TRDATE", RRecord["TranDate"].ToString())
-                            .Replace("~TRAMT", RRecord["Cr_Amt"].ToString())
+                            .Replace("~ACNO", RRecord["NUM"].ToString())
+                            .Replace("~TRDATE", RRecord["OP_DT"].ToString())
+                            .Replace("~TRAMT", RRecord["Total"].ToString())
                             .Replace("~TODAY", System.DateTime.Today.ToString("dd/MM/yyyy"))
                             .Replace("~NOW", System.DateTime.Now.ToString("HH:mm tt"))
-                            .Replace("~BALANCE", RRecord["Balance"].ToString())
+                            .Replace("~BALANCE", RRecord["Total"].ToString())
                             .Replace("~CRDB", "CREDITED");
             }
         }
@@ -95,12 +95,10 @@ namespace QuickSMS
             foreach (DataRow RRecord in DTRecords.Rows)
             {
                 SMSMessage = clsDefaultSettings.PIPG.getMaturitySMSString
-                            .Replace("~ACNO", RRecord["ACNO"].ToString())
-                            .Replace("~TRDATE", RRecord["TranDate"].ToString())
-                            .Replace("~TRAMT", RRecord["Cr_Amt"].ToString())
+                            .Replace("~ACNO", RRecord["Num"].ToString())
+                            .Replace("~TRDATE", RRecord["OP_DT"].ToString())
                             .Replace("~TODAY", System.DateTime.Today.ToString("dd/MM/yyyy"))
                             .Replace("~NOW", System.DateTime.Now.ToString("HH:mm tt"))
-                            .Replace("~BALANCE", RRecord["Balance"].ToString())
                             .Replace("~CRDB", "CREDITED");
             }
         }
@@ -116,12 +114,10 @@ namespace QuickSMS
             foreach (DataRow RRecord in DTRecords.Rows)
             {
                 SMSMessage = clsDefaultSettings.PIMA.getMaturitySMSString
-                            .Replace("~ACNO", RRecord["ACNO"].ToString())
-                            .Replace("~TRDATE", RRecord["TranDate"].ToString())
-                            .Replace("~TRAMT", RRecord["Cr_Amt"].ToString())
+                            .Replace("~ACNO", RRecord["Num"].ToString())
+                            .Replace("~TRDATE", RRecord["OP_DT"].ToString())
                             .Replace("~TODAY", System.DateTime.Today.ToString("dd/MM/yyyy"))
                             .Replace("~NOW", System.DateTime.Now.ToString("HH:mm tt"))
-                            .Replace("~BALANCE", RRecord["Balance"].ToString())
                             .Replace("~CRDB", "CREDITED");
             }
         }
@@ -139,12 +135,12 @@ namespace QuickSMS
             foreach (DataRow RRecord in DTRecords.Rows)
             {
                 SMSMessage = clsDefaultSettings.FIXD.getMaturityReminderSMSString
-                            .Replace("~ACNO", RRecord["ACNO"].ToString())
-                            .Replace("~TRDATE", RRecord["TranDate"].ToString())
-                            .Replace("~TRAMT", RRecord["Cr_Amt"].ToString())
+                            .Replace("~ACNO", RRecord["FdrNo"].ToString())
+                            .Replace("~TRDATE", RRecord["Matu_Date"].ToString())
+                            .Replace("~TRAMT", RRecord["FD_Amt"].ToString())
                             .Replace("~TODAY", System.DateTime.Today.ToString("dd/MM/yyyy"))
                             .Replace("~NOW", System.DateTime.Now.ToString("HH:mm tt"))
-                            .Replace("~BALANCE", RRecord["Balance"].ToString())
+                            .Replace("~BALANCE", RRecord["Matu_Amt"].ToString())
                             .Replace("~CRDB", "CREDITED");
             }
         }
