@@ -15,12 +15,6 @@ namespace QuickSMS.Tests
             Db.Exec(Db.BaseMent, "INSERT INTO CATAMAST (CODE,CATANAME) VALUES (10,'FRIENDS'), (11,'STAFF')");
         }
 
-        static frmCATSMS OpenCategorySms()
-        {
-            frmCATSMS form = null;
-            Ui.Run(() => { clsConnection.clsConnectionStatic.getcon(); form = new frmCATSMS(); form.Show(); });
-            return form;
-        }
 
         static void Contact(int code, string name, string mobile, int category)
         {
@@ -51,7 +45,7 @@ namespace QuickSMS.Tests
                     Priv.Call(main, "btnAddress_LinkClicked", main, null);
                 });
                 Assert.Equal("1|ASHA PATIL|9876500001|PUNE|False", Db.Rows(Db.BaseMent, "SELECT CODE,PNAME,MOBILE,CITY,SELYN FROM ADDRESSMASTER").Single());
-                var cat = OpenCategorySms();
+                var cat = Ui.Open<frmCATSMS>();
                 Ui.Run(() =>
                 {
                     Priv.Get<ComboBoxEdit>(cat, "cboCategory").Text = "STAFF";
@@ -62,6 +56,26 @@ namespace QuickSMS.Tests
                     Assert.Equal(0, view.RowCount);
                 });
                 Ui.Close(cat);
+                // Out of STAFF and into FRIENDS, then removed.
+                Ui.Run(() =>
+                {
+                    Ui.WhenShown<frmAddressMast>(f =>
+                    {
+                        var contacts = Priv.Get<GridView>(f, "gvAddress");
+                        contacts.FocusedRowHandle = 0;
+                        Assert.Equal("ASHA PATIL", Priv.Get<TextEdit>(f, "txtPName").Text);
+                        var categories = Priv.Get<GridView>(f, "gvCategory");
+                        for (int i = 0; i < categories.RowCount; i++)
+                            categories.SetRowCellValue(i, "SELECTED", (string)categories.GetRowCellValue(i, "CATEGORY") == "FRIENDS");
+                        Priv.Click(f, "btnSave");
+                        Assert.Equal("10", Db.Scalar(Db.BaseMent, "SELECT CATACODE FROM ADDRESSCATA WHERE CODE=1").ToString());
+                        contacts.FocusedRowHandle = 0;
+                        Priv.Click(f, "btnRemove");
+                    });
+                    Priv.Call(main, "btnAddress_LinkClicked", main, null);
+                });
+                Assert.Equal(0L, Db.Scalar(Db.BaseMent, "SELECT COUNT(*) FROM ADDRESSMASTER"));
+                Assert.Equal(0L, Db.Scalar(Db.BaseMent, "SELECT COUNT(*) FROM ADDRESSCATA"));
             }
             finally { Ui.Close(main); }
         }
@@ -75,7 +89,7 @@ namespace QuickSMS.Tests
             Contact(2, "RAVI", "98765", 10);
             Contact(3, "MEENA", "9876500003", 10);
             var main = Ui.OpenMain();
-            var cat = OpenCategorySms();
+            var cat = Ui.Open<frmCATSMS>();
             using (var gateway = StandIn.Gateway(18025))
             {
                 Ui.Run(() =>
@@ -122,8 +136,7 @@ namespace QuickSMS.Tests
             Db.Exec(Db.BankFile, "INSERT INTO SAVEMAST (SNO,Name,PHONE1) VALUES ('S1','KIRAN','9876500009')");
             Db.Exec(Db.BaseMent, "UPDATE CATAMAST SET SQLQUERY='SELECT PHONE1 AS PHONE, NAME FROM SAVEMAST' WHERE CODE=11");
             var main = Ui.OpenMain();
-            clsPublicVaribles.CurrentVersion = "9.9";
-            var cat = OpenCategorySms();
+            var cat = Ui.Open<frmCATSMS>("9.9");
             try
             {
                 Ui.Run(() =>

@@ -17,12 +17,6 @@ namespace QuickSMS.Tests
             Db.Settings();
         }
 
-        static T Open<T>() where T : Form, new()
-        {
-            T form = null;
-            Ui.Run(() => { Ui.StartLikeMain(); form = new T(); form.Show(); });
-            return form;
-        }
 
         static void Book(int bank, int book, int from, int upto)
         {
@@ -35,7 +29,7 @@ namespace QuickSMS.Tests
         {
             Ui.AnswerMessages(DialogResult.Yes);
             Db.Exec(Db.BaseMent, "INSERT INTO BANKMAST (ID,NAME) VALUES (1,'SBI')");
-            var form = Open<frmBankMast>();
+            var form = Ui.Open<frmBankMast>();
             Ui.Run(() =>
             {
                 Priv.Click(form, "btnAdd");
@@ -58,7 +52,7 @@ namespace QuickSMS.Tests
         {
             var shown = Ui.AnswerMessages(DialogResult.Yes);
             Db.Exec(Db.BaseMent, "INSERT INTO BANKMAST (ID,NAME) VALUES (7,'SBI')");
-            var form = Open<frmBookMast>();
+            var form = Ui.Open<frmBookMast>();
             Ui.Run(() =>
             {
                 Priv.Call(form, "cboBankName_Validating", form, new System.ComponentModel.CancelEventArgs());
@@ -77,7 +71,7 @@ namespace QuickSMS.Tests
             Assert.Equal("1|7|1|101|105", Db.Rows(Db.BaseMent, "SELECT ID||'|'||BANKID||'|'||BOOKNO||'|'||FROMNO||'|'||UPTONO FROM CHQBOOKMAST").Single());
             Assert.Equal(new[] { "101", "102", "103", "104", "105" }, Db.Rows(Db.BaseMent, "SELECT CHQNO FROM CHQBOOKTRAN WHERE CHQBOOKMASTID=1 ORDER BY ID"));
 
-            form = Open<frmBookMast>();
+            form = Ui.Open<frmBookMast>();
             Ui.Run(() =>
             {
                 Priv.Get<ComboBoxEdit>(form, "cboBankName").Text = "SBI";
@@ -97,7 +91,7 @@ namespace QuickSMS.Tests
             Db.Exec(Db.BaseMent, "INSERT INTO BANKMAST (ID,NAME) VALUES (1,'SBI'), (2,'HDFC')");
             Book(1, 1, 101, 103);
             Db.Exec(Db.BaseMent, "INSERT INTO CHQTRAN (ID,CHQDATE,BANKID,CHQNO,PAIDTO,CR_AMT,DR_AMT) VALUES (1,'2026-12-01 00:00:00',1,'','OPENING',5000,0)");
-            var form = Open<frmChqMast>();
+            var form = Ui.Open<frmChqMast>();
             Ui.Run(() =>
             {
                 Ui.WhenShown<frmChqTran>(f =>
@@ -137,7 +131,7 @@ namespace QuickSMS.Tests
             var shown = Ui.AnswerMessages(DialogResult.Yes);
             Db.Exec(Db.BaseMent, "INSERT INTO BANKMAST (ID,NAME) VALUES (1,'SBI'), (2,'HDFC')");
             Db.Exec(Db.BaseMent, "INSERT INTO CHQTRAN (ID,CHQDATE,BANKID,CHQNO,PAIDTO,CHQTYPE,CR_AMT,DR_AMT) VALUES (1,'2026-12-05 00:00:00',1,'101','RAMESH','BEARER',0,1500.5), (2,'2026-12-06 00:00:00',2,'9','SURESH','BEARER',0,10)");
-            var form = Open<frmChqMast>();
+            var form = Ui.Open<frmChqMast>();
             Ui.Run(() =>
             {
                 DataTable printed = null;

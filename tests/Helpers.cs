@@ -41,10 +41,18 @@ namespace QuickSMS.Tests
         }
 
         /// <summary>What Program.Main does before its first window: the edition and the shared connection.</summary>
-        public static void StartLikeMain()
+        public static void StartLikeMain(string edition = "9.1")
         {
-            clsPublicVaribles.CurrentVersion = "9.1";
+            clsPublicVaribles.CurrentVersion = edition;
             clsConnection.clsConnectionStatic.getcon();
+        }
+
+        /// <summary>A screen opened on its own, after what Program.Main does first.</summary>
+        public static T Open<T>(string edition = "9.1") where T : Form, new()
+        {
+            T form = null;
+            Run(() => { StartLikeMain(edition); form = new T(); form.Show(); });
+            return form;
         }
 
         /// <summary>The main window, started the way Program.Main starts it behind its expiry check.</summary>

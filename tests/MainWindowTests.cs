@@ -43,6 +43,8 @@ namespace QuickSMS.Tests
                     var points = Priv.Get<DevExpress.XtraCharts.ChartControl>(main, "chartControl1").Points();
                     Assert.Equal(DateTime.Today.ToString("dd-MMM"), points.Single().Key);
                     Assert.Equal(1, points.Single().Value);
+                    Assert.Equal(30000, Priv.Get<Timer>(main, "tmrSendSMS").Interval);
+                    Assert.True(Priv.Get<Timer>(main, "tmrSendSMS").Enabled);
                 });
             }
             finally { Ui.Close(main); }

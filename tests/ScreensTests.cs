@@ -17,18 +17,12 @@ namespace QuickSMS.Tests
             Db.Settings();
         }
 
-        static T Open<T>() where T : Form, new()
-        {
-            T form = null;
-            Ui.Run(() => { Ui.StartLikeMain(); form = new T(); form.Show(); });
-            return form;
-        }
 
         [Fact]
         public void CategoryMasterAddsWithTheNextCodeAndRemoves()
         {
             Ui.AnswerMessages(DialogResult.Yes);
-            var form = Open<frmCatMast>();
+            var form = Ui.Open<frmCatMast>();
             Ui.Run(() =>
             {
                 Priv.Click(form, "btnAdd");
@@ -50,7 +44,7 @@ namespace QuickSMS.Tests
         {
             Ui.AnswerMessages(DialogResult.Yes);
             var main = Ui.OpenMain();
-            var form = Open<frmCATSetup>();
+            var form = Ui.Open<frmCATSetup>();
             try
             {
                 Ui.Run(() =>
@@ -94,7 +88,7 @@ namespace QuickSMS.Tests
         {
             var shown = Ui.AnswerMessages(DialogResult.Yes);
             Db.Exec(Db.BaseMent, "INSERT INTO SMSHistory (SMSString,SMSto,SMSSendDate) VALUES ('one','9000000001','2026-12-14 00:00:00'), ('two','9000000002','2026-12-14 00:00:00')");
-            var form = Open<frmHistory>();
+            var form = Ui.Open<frmHistory>();
             Ui.Run(() =>
             {
                 var view = Priv.Get<GridView>(form, "gvHistory");
@@ -118,7 +112,7 @@ namespace QuickSMS.Tests
             Db.Exec(Db.BaseMent, "INSERT INTO CATAMAST (CODE,CATANAME) VALUES (10,'FRIENDS')");
             Db.Exec(Db.BaseMent, "INSERT INTO ADDRESSMASTER (CODE,PNAME,CITY,SELYN) VALUES (1,'ASHA','PUNE',0), (2,'RAVI','SATARA',0), (3,'MEENA','NASIK',1)");
             Db.Exec(Db.BaseMent, "INSERT INTO ADDRESSCATA (CODE,CATACODE) VALUES (1,10), (2,10)");
-            var form = Open<frmEnvelopPrint>();
+            var form = Ui.Open<frmEnvelopPrint>();
             Ui.Run(() =>
             {
                 Priv.Get<ComboBoxEdit>(form, "cboCategory").Text = "FRIENDS";
@@ -143,7 +137,7 @@ namespace QuickSMS.Tests
         public void ReportDesignerOpensTheChosenLayoutWithTheAddressFields()
         {
             Ui.AnswerMessages(DialogResult.Yes);
-            var form = Open<frmReportDesigner>();
+            var form = Ui.Open<frmReportDesigner>();
             Ui.Run(() =>
             {
                 var view = Priv.Get<GridView>(form, "gvReports");
@@ -163,11 +157,14 @@ namespace QuickSMS.Tests
         public void PortSettingListsTheSerialPorts()
         {
             Ui.AnswerMessages(DialogResult.Yes);
-            var form = Open<frmPortSetting>();
+            var form = Ui.Open<frmPortSetting>();
             Ui.Run(() =>
             {
                 var ports = Priv.Get<ComboBox>(form, "cboPorts").Items.Cast<string>().ToArray();
                 Assert.Equal(System.IO.Ports.SerialPort.GetPortNames().OrderBy(p => p), ports.OrderBy(p => p));
+                // The Device Manager link hands over to the desktop's opener (the stand-in lists the ports).
+                Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine(Db.Folder, "../../../stubs/gateway")) + ":" + Environment.GetEnvironmentVariable("PATH"));
+                Priv.Call(form, "lblDevmgmt_Click", form, EventArgs.Empty);
                 Priv.Call(form, "frmPortSetting_KeyUp", form, new KeyEventArgs(Keys.Enter));
                 Assert.False(form.Visible);
             });

@@ -11,20 +11,13 @@ namespace QuickSMS.Tests
     {
         public SettingsTests() { Db.Reset(); }
 
-        static frmSetting Open()
-        {
-            frmSetting form = null;
-            Ui.Run(() => { form = new frmSetting(); form.Show(); });
-            return form;
-        }
 
         [Fact]
         public void SettingsLoadAndSaveEveryValue()
         {
             var shown = Ui.AnswerMessages(DialogResult.Yes);
             Db.Settings("PORT", "/dev/ttyUSB0", "PREFIXSOCIETY", " -OLD");
-            Ui.Run(Ui.StartLikeMain);
-            var form = Open();
+            var form = Ui.Open<frmSetting>();
             Ui.Run(() =>
             {
                 Assert.Equal("/dev/ttyUSB0", Priv.Get<TextEdit>(form, "txtPortNo").Text);
@@ -50,8 +43,7 @@ namespace QuickSMS.Tests
         {
             var shown = Ui.AnswerMessages(DialogResult.Yes);
             Db.Settings("ADMINPASSWORD", "secret");
-            Ui.Run(Ui.StartLikeMain);
-            var form = Open();
+            var form = Ui.Open<frmSetting>();
             Ui.Run(() =>
             {
                 Priv.Get<TextEdit>(form, "txtSignature").Text = new string('S', 50);
@@ -72,10 +64,9 @@ namespace QuickSMS.Tests
             Db.Settings("ADMINPASSWORD", "secret", "MODIFYGENERALSETTING", "NO", "SQLCONNECTION", Db.NewBank());
             Db.Exec(Db.BankFile, "INSERT INTO ACC_MAST (Name,AType) VALUES ('STATIONERY','EXPENSE'), ('CASH','ASSET')");
             var main = Ui.OpenMain();
-            clsPublicVaribles.CurrentVersion = "9.9";
             try
             {
-                var form = Open();
+                var form = Ui.Open<frmSetting>("9.9");
                 Ui.Run(() =>
                 {
                     Assert.False(Priv.Get<GroupControl>(form, "grpGeneral").Visible);

@@ -22,7 +22,11 @@ namespace QuickSMS
         private void frmAddressMast_Load(object sender, EventArgs e)
         {
             refreshGrid();
-            btnAdd.PerformClick();
+            // The first contact is shown; with none yet, the form starts on a new one.
+            if (gvAddress.RowCount == 0)
+            {
+                btnAdd.PerformClick();
+            }
         }
 
         private void refreshGrid()
