@@ -117,6 +117,19 @@ namespace QuickSMS.Tests
             Assert.Equal("2", Db.Scalar(Db.BaseMent, "SELECT PAIDID FROM CHQBOOKTRAN WHERE CHQNO='102'").ToString());
             Ui.Run(() =>
             {
+                Ui.WhenShown<frmChqTran>(f =>
+                {
+                    Assert.Equal("RAMESH", Priv.Get<TextEdit>(f, "txtPaidTo").Text);
+                    Assert.Equal("SBI", Priv.Get<ComboBoxEdit>(f, "cboBankName").Text);
+                    Priv.Get<TextEdit>(f, "txtPaidTo").Text = "RAMESH KALE";
+                    Priv.Click(f, "btnSave");
+                });
+                Priv.Get<GridView>(form, "gvChqMast").FocusedRowHandle = 1;
+                Priv.Click(form, "btnModify");
+            });
+            Assert.Equal("RAMESH KALE|1500.0", Db.Rows(Db.BaseMent, "SELECT PAIDTO||'|'||DR_AMT FROM CHQTRAN WHERE ID=2").Single());
+            Ui.Run(() =>
+            {
                 Priv.Get<GridView>(form, "gvChqMast").FocusedRowHandle = 1;
                 Priv.Click(form, "btnDelete");
             });
