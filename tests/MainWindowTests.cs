@@ -16,25 +16,28 @@ namespace QuickSMS.Tests
             Db.Reset();
         }
 
+        static void Save(frmSetting f)
+        {
+            Priv.Get<TextEdit>(f, "txtPortNo").Text = "/dev/null";
+            Priv.Get<TextEdit>(f, "txtSMSTimer").Text = "30000";
+            Priv.Get<TextEdit>(f, "txtDataTimer").Text = "30000";
+            Priv.Get<TextEdit>(f, "txtMaxSMSperDay").Text = "0";
+            Priv.Get<TextEdit>(f, "txtSignature").Text = " -SOC";
+            Priv.Click(f, "btnSave");
+        }
+
         [Fact]
         public void FirstStartAsksForSettingsUntilSavedThenOpens()
         {
             var shown = Ui.AnswerMessages(DialogResult.Yes);
             Db.Exec(Db.BaseMent, "INSERT INTO SMSHistory (SMSString,SMSto,SMSSendDate,SMSSentDate,SentYN) VALUES ('sent today','9876543210',?,?,'YES')", DateTime.Today.ToString("yyyy-MM-dd HH:mm:ss"), DateTime.Today.ToString("yyyy-MM-dd HH:mm:ss"));
-            Ui.Run(() => Ui.WhenShown<frmSetting>(f =>
-            {
-                Priv.Get<TextEdit>(f, "txtPortNo").Text = "/dev/null";
-                Priv.Get<TextEdit>(f, "txtSMSTimer").Text = "30000";
-                Priv.Get<TextEdit>(f, "txtDataTimer").Text = "30000";
-                Priv.Get<TextEdit>(f, "txtMaxSMSperDay").Text = "0";
-                Priv.Get<TextEdit>(f, "txtSignature").Text = " -SOC";
-                Priv.Click(f, "btnSave");
-            }));
+            // Leaving the first dialog without saving brings it back.
+            Ui.Run(() => Ui.WhenShown<frmSetting>(first => { Ui.WhenShown<frmSetting>(f => Save(f)); Priv.Click(first, "btnExit"); }));
             var main = Ui.OpenMain();
             try
             {
                 Assert.Equal("SOFTWARE NOT REGISTERED, PLEASE CONTACT YOUR VANDOR TO ACTIVATE IT NOW.", shown[0]);
-                Assert.Equal("Setup does not exist!", shown[1]);
+                Assert.Equal(new[] { "Setup does not exist!", "Setup does not exist!" }, shown.Skip(1).Take(2).ToArray());
                 Assert.Equal("/dev/null", Db.Scalar(Db.BaseMent, "SELECT SettingValue FROM SETTING WHERE SettingName='PORT'"));
                 Ui.Run(() =>
                 {
@@ -49,7 +52,7 @@ namespace QuickSMS.Tests
             }
             finally { Ui.Close(main); }
         }
-    
+
         [Fact]
         public void AnUnreachableBankIsWarnedAboutAndIgnored()
         {
