@@ -291,8 +291,8 @@ namespace QuickSMS
                 // The ~PHONE and ~SMS placeholders in the configured API string are replaced with
                 // URL-escaped values. For example, "Hi & bye" becomes "Hi%20%26%20bye".
                 SMSString = clsDefaultSettings.General.getAPI.Replace("~PHONE", Uri.EscapeDataString(dr["SMSTo"].ToString())).Replace("~SMS", Uri.EscapeDataString(dr["SMSString"].ToString()));
-                // xdg-open hands the URL to the desktop's default handler and does not wait for a
-                // reply. The row below is marked sent right after the launch.
+                // Process.Start hands the URL to the shell's default handler and does not wait for
+                // a reply. The row below is marked sent right after the launch.
                 // Mono does not hand a URL to the desktop's opener itself, so xdg-open is named.
                 Process.Start("xdg-open", "\"" + SMSString + "\"");
                 clsCon.ExecuteQuery("UPDATE SMSHistory SET SENTYN = 'YES',SMSSentDate = '" + DateTime.Today.Date.ToString("dd/MMM/yyyy") + "' where ID=" + dr["ID"]);
