@@ -35,16 +35,6 @@ namespace DevExpress.XtraEditors
             if (Answer != null) { Shown.Add(text); return Answer(text, caption, buttons); }
             return MessageBox.Show(text, caption, buttons, icon, defaultButton);
         }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
-        {
-            return Show(text, caption, buttons, icon, MessageBoxDefaultButton.Button1);
-        }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons)
-        {
-            return Show(text, caption, buttons, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
-        }
-        public static DialogResult Show(string text, string caption) { return Show(text, caption, MessageBoxButtons.OK); }
-        public static DialogResult Show(string text) { return Show(text, "", MessageBoxButtons.OK); }
     }
 
     public class LabelControl : Label
@@ -68,13 +58,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public Locations CaptionLocation { get; set; }
         public BorderStyles BorderStyle { get; set; }
-        public bool ShowCaption { get; set; }
-        public void BeginInit() { }
-        public void EndInit() { }
-    }
-
-    public class PanelControl : Panel, ISupportInitialize
-    {
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -98,20 +81,11 @@ namespace DevExpress.XtraEditors
         public MemoEdit() { Multiline = true; ScrollBars = ScrollBars.Vertical; }
     }
 
-    public class ButtonEdit : TextEdit { }
-
     /// <summary>A drop-down list; Properties.Items is the combo box's own item list.</summary>
     public class ComboBoxEdit : ComboBox
     {
         public ComboBoxEdit() { Properties = new RepositoryItemComboBox(this); }
         public RepositoryItemComboBox Properties { get; private set; }
-        public event EventHandler EditValueChanged;
-        public object EditValue { get { return SelectedItem ?? Text; } set { Text = value == null ? "" : value.ToString(); } }
-        protected override void OnTextChanged(EventArgs e)
-        {
-            base.OnTextChanged(e);
-            if (EditValueChanged != null) EditValueChanged(this, e);
-        }
     }
 
     public class DateEdit : DateTimePicker
@@ -122,26 +96,18 @@ namespace DevExpress.XtraEditors
         /// <summary>Setting the text parses it as a date in the current culture.</summary>
         public override string Text { get { return base.Text; } set { DateTime d; if (DateTime.TryParse(value, out d)) Value = d; } }
         public object EditValue { get { return Value; } set { Value = value == null ? DateTime.Today : Convert.ToDateTime(value); } }
-        public event EventHandler EditValueChanged;
-        protected override void OnValueChanged(EventArgs e)
-        {
-            base.OnValueChanged(e);
-            if (EditValueChanged != null) EditValueChanged(this, e);
-        }
     }
 
     public class CheckEdit : CheckBox
     {
         public CheckEdit() { Properties = new RepositoryItemCheckEdit(this); }
         public RepositoryItemCheckEdit Properties { get; private set; }
-        public object EditValue { get { return Checked; } set { Checked = Convert.ToBoolean(value); } }
     }
 
     public class PictureEdit : PictureBox
     {
         public PictureEdit() { Properties = new RepositoryItemPictureEdit(this); SizeMode = PictureBoxSizeMode.Zoom; }
         public RepositoryItemPictureEdit Properties { get; private set; }
-        public object EditValue { get { return Image; } set { Image = value as Image; } }
     }
 
     /// <summary>A set of radio buttons, one per item in Properties.Items, laid out side by side.</summary>
@@ -151,12 +117,6 @@ namespace DevExpress.XtraEditors
         public RadioGroup() { Properties = new RepositoryItemRadioGroup(this); }
         public RepositoryItemRadioGroup Properties { get; private set; }
         public event EventHandler SelectedIndexChanged;
-        public event EventHandler EditValueChanged;
-        public object EditValue
-        {
-            get { return selectedIndex >= 0 && selectedIndex < Properties.Items.Count ? Properties.Items[selectedIndex].Value : null; }
-            set { for (int i = 0; i < Properties.Items.Count; i++) if (Equals(Properties.Items[i].Value, value)) SelectedIndex = i; }
-        }
         public int SelectedIndex
         {
             get { return selectedIndex; }
@@ -166,7 +126,6 @@ namespace DevExpress.XtraEditors
                 selectedIndex = value;
                 for (int i = 0; i < Controls.Count; i++) ((RadioButton)Controls[i]).Checked = i == value;
                 if (SelectedIndexChanged != null) SelectedIndexChanged(this, EventArgs.Empty);
-                if (EditValueChanged != null) EditValueChanged(this, EventArgs.Empty);
             }
         }
         internal void Rebuild()
@@ -190,8 +149,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 {
     public class DXErrorProvider : ErrorProvider
     {
-        public DXErrorProvider() { }
-        public DXErrorProvider(IContainer container) : base(container) { }
     }
 }
 
@@ -199,7 +156,6 @@ namespace DevExpress.XtraEditors.Controls
 {
     public enum ButtonPredefines { Glyph, Combo, Ellipsis, Delete, OK, Close, Right, Left, Up, Down, Plus, Minus, DropDown }
     public enum BorderStyles { Default, NoBorder, Flat, HotFlat, UltraFlat, Simple, Office2003, Style3D }
-    public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
 
     public class EditorButton
     {
@@ -250,7 +206,6 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemTextEdit() { }
         public RepositoryItemTextEdit(TextEdit owner) { this.owner = owner; Appearance.Attach(owner); }
         public string NullValuePrompt { get; set; }
-        public bool NullValuePromptShowForEmptyValue { get; set; }
         public char PasswordChar { get { return owner.PasswordChar; } set { owner.PasswordChar = value; } }
         public int MaxLength { get { return owner.MaxLength; } set { owner.MaxLength = value == 0 ? 32767 : value; } }
     }
@@ -261,11 +216,6 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemComboBox(ComboBoxEdit owner) { this.owner = owner; Appearance.Attach(owner); }
         public ComboBox.ObjectCollection Items { get { return owner.Items; } }
         public string NullValuePrompt { get; set; }
-        public TextEditStyles TextEditStyle
-        {
-            get { return owner.DropDownStyle == ComboBoxStyle.DropDownList ? TextEditStyles.DisableTextEditor : TextEditStyles.Standard; }
-            set { owner.DropDownStyle = value == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList; }
-        }
     }
 
     public class RepositoryItemDateEdit : RepositoryItem

@@ -66,7 +66,6 @@ namespace DevExpress.XtraGrid.Columns
         bool allowEdit = true, readOnly;
         public bool AllowEdit { get { return allowEdit; } set { allowEdit = value; if (changed != null) changed(); } }
         public bool ReadOnly { get { return readOnly; } set { readOnly = value; if (changed != null) changed(); } }
-        public bool AllowSort { get; set; }
     }
 
     public class GridColumn
@@ -87,11 +86,9 @@ namespace DevExpress.XtraGrid.Columns
         public bool Visible { get { return visible; } set { visible = value; if (value && visibleIndex < 0 && View != null) visibleIndex = View.Columns.Count; if (!value) visibleIndex = -1; Changed(); } }
         public int VisibleIndex { get { return visibleIndex; } set { visibleIndex = value; visible = value >= 0; Changed(); } }
         public int Width { get { return width; } set { width = value; Changed(); } }
-        public int AbsoluteIndex { get { return View == null ? -1 : View.Columns.IndexOf(this); } }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
-        public DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
         public override string ToString() { return Caption; }
     }
 
@@ -145,15 +142,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public void EndInit() { }
     }
 
-    public class ColumnView : BaseView
-    {
-        internal override void Bind(object dataSource) { }
-    }
 }
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
-    public class GridOptionsView { public bool ShowGroupPanel { get; set; } public bool ColumnAutoWidth { get; set; } = true; public bool EnableAppearanceEvenRow { get; set; } public bool ShowIndicator { get; set; } = true; }
+    public class GridOptionsView { public bool ShowGroupPanel { get; set; } public bool ColumnAutoWidth { get; set; } = true; public bool EnableAppearanceEvenRow { get; set; } }
     public class GridOptionsBehavior { public bool Editable { get; set; } = true; public bool ReadOnly { get; set; } public bool AllowIncrementalSearch { get; set; } public DefaultBoolean AllowAddRows { get; set; } public DefaultBoolean AllowDeleteRows { get; set; } }
     public class GridOptionsCustomization { public bool AllowFilter { get; set; } = true; public bool AllowGroup { get; set; } = true; public bool AllowColumnMoving { get; set; } = true; }
     public class GridOptionsFind { public bool AlwaysVisible { get; set; } }
@@ -186,7 +179,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     public delegate void ColumnHeaderCustomDrawEventHandler(object sender, ColumnHeaderCustomDrawEventArgs e);
 
     /// <summary>The rows of the bound table, by row handle, shown in the grid control's DataGridView.</summary>
-    public class GridView : ColumnView
+    public class GridView : BaseView
     {
         public const int InvalidRowHandle = int.MinValue;
         GridControl gridControl;
@@ -195,7 +188,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         bool autoColumns, building;
 
         public GridView() { Columns = new GridColumnCollection(this); }
-        public GridView(GridControl grid) : this() { GridControl = grid; }
 
         public GridColumnCollection Columns { get; private set; }
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
@@ -208,8 +200,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event CellValueChangedEventHandler CellValueChanged;
         public event EventHandler DoubleClick;
         public event MouseEventHandler MouseDown;
-        public event KeyEventHandler KeyDown;
-        public event KeyEventHandler KeyUp;
         public event ColumnHeaderCustomDrawEventHandler CustomDrawColumnHeader;
 
         public override GridControl GridControl
@@ -223,8 +213,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 g.CurrentCellChanged += (s, e) => { if (!building && g.CurrentCell != null) SetFocused(g.CurrentCell.RowIndex); };
                 g.DoubleClick += (s, e) => { if (DoubleClick != null) DoubleClick(this, e); };
                 g.MouseDown += (s, e) => { if (MouseDown != null) MouseDown(this, e); };
-                g.KeyDown += (s, e) => { if (KeyDown != null) KeyDown(this, e); };
-                g.KeyUp += (s, e) => { if (KeyUp != null) KeyUp(this, e); };
                 g.CurrentCellDirtyStateChanged += (s, e) => { if (g.IsCurrentCellDirty && g.CurrentCell is DataGridViewCheckBoxCell) g.CommitEdit(DataGridViewDataErrorContexts.Commit); };
                 g.CellValueChanged += (s, e) =>
                 {

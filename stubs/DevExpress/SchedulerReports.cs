@@ -297,9 +297,6 @@ namespace DevExpress.XtraReports.UI
             }
         }
 
-        /// <summary>The dialog the last ShowPreviewDialog or ShowDesignerDialog opened; set before it is shown.</summary>
-        public static Form LastShown { get; private set; }
-
         public void ShowPreviewDialog()
         {
             if (Layout == null) throw new Exception("File not found.");
@@ -318,7 +315,6 @@ namespace DevExpress.XtraReports.UI
             using (var f = new Form { Text = caption, ClientSize = new Size(640, 420), StartPosition = FormStartPosition.CenterScreen })
             {
                 f.Controls.Add(body);
-                LastShown = f;
                 f.ShowDialog();
             }
         }

@@ -72,7 +72,6 @@ namespace DevExpress.Utils
     {
         readonly ToolTip tip = new ToolTip();
         object lastObject;
-        public ToolTipController() { }
         public ToolTipController(System.ComponentModel.IContainer container) { container.Add(this); }
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
 
@@ -108,8 +107,7 @@ namespace DevExpress.Skins
 {
     public static class SkinManager
     {
-        public static bool FormSkinsEnabled { get; private set; }
-        public static void EnableFormSkins() { FormSkinsEnabled = true; }
+        public static void EnableFormSkins() { }
     }
 }
 

@@ -153,7 +153,6 @@ namespace System.Data.OleDb
         public OleDbCommand() { }
         public OleDbCommand(string commandText) { CommandText = commandText; }
         public OleDbCommand(string commandText, OleDbConnection connection) { CommandText = commandText; this.connection = connection; }
-        public OleDbCommand(string commandText, OleDbConnection connection, OleDbTransaction transaction) : this(commandText, connection) { Transaction = transaction; }
 
         public override string CommandText { get; set; } = "";
         public override int CommandTimeout { get; set; } = 30;
@@ -198,7 +197,6 @@ namespace System.Data.OleDb
                     return r.Read() ? r.GetValue(0) : null;
             });
         }
-        public new OleDbDataReader ExecuteReader() { return (OleDbDataReader)ExecuteDbDataReader(CommandBehavior.Default); }
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
             var cmd = Build();
@@ -291,12 +289,6 @@ namespace System.Data.OleDb
     }
     public delegate void OleDbRowUpdatedEventHandler(object sender, OleDbRowUpdatedEventArgs e);
 
-    public sealed class OleDbRowUpdatingEventArgs : RowUpdatingEventArgs
-    {
-        public OleDbRowUpdatingEventArgs(DataRow dataRow, IDbCommand command, StatementType statementType, DataTableMapping tableMapping)
-            : base(dataRow, command, statementType, tableMapping) { }
-    }
-
     public sealed class OleDbDataAdapter : DbDataAdapter
     {
         public OleDbDataAdapter() { }
@@ -315,15 +307,10 @@ namespace System.Data.OleDb
         {
             return new OleDbRowUpdatedEventArgs(dataRow, command, statementType, tableMapping);
         }
-        protected override RowUpdatingEventArgs CreateRowUpdatingEvent(DataRow dataRow, IDbCommand command, StatementType statementType, DataTableMapping tableMapping)
-        {
-            return new OleDbRowUpdatingEventArgs(dataRow, command, statementType, tableMapping);
-        }
         protected override void OnRowUpdated(RowUpdatedEventArgs value)
         {
             if (RowUpdated != null) RowUpdated(this, (OleDbRowUpdatedEventArgs)value);
         }
-        protected override void OnRowUpdating(RowUpdatingEventArgs value) { }
     }
 
     /// <summary>Builds INSERT, UPDATE and DELETE for the adapter's one-table SELECT, keyed on the table's primary key.</summary>

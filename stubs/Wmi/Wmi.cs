@@ -37,7 +37,6 @@ namespace System.Management
     {
         readonly List<ManagementObject> items;
         internal ManagementObjectCollection(List<ManagementObject> items) { this.items = items; }
-        public int Count { get { return items.Count; } }
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }
 
@@ -89,7 +88,7 @@ namespace System.Management
                 string serial = Read(dir + "/device/serial");
                 if (serial == "") serial = Read(dir + "/serial");
                 if (serial == "") serial = Read(dir + "/device/wwid");
-                list.Add(new ManagementObject(new Dictionary<string, object> { { "Model", model }, { "SerialNumber", serial }, { "DeviceID", "/dev/" + name } }));
+                list.Add(new ManagementObject(new Dictionary<string, object> { { "Model", model }, { "SerialNumber", serial } }));
             }
             return list;
         }
