@@ -128,6 +128,10 @@ namespace QuickSMS.Tests
                 Priv.Click(form, "btnPrint");
                 Assert.Equal("Preview - rptLabel12", title);
                 Assert.Equal("RAVI", printed.Rows.Cast<DataRow>().Single()["PNAME"]);
+                bool designer = false;
+                Ui.WhenShown<frmReportDesigner>(f => designer = true);
+                Priv.Click(form, "btnDesign");
+                Assert.True(designer);
                 form.Close();
             });
             Assert.Equal(0L, Db.Scalar(Db.BaseMent, "SELECT COUNT(*) FROM ADDRESSMASTER WHERE SELYN=1"));

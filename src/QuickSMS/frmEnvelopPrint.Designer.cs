@@ -34,6 +34,7 @@ namespace QuickSMS
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.lblCategory = new DevExpress.XtraEditors.LabelControl();
             this.btnPrint = new DevExpress.XtraEditors.SimpleButton();
+            this.btnDesign = new DevExpress.XtraEditors.SimpleButton();
             this.cboReports = new DevExpress.XtraEditors.ComboBoxEdit();
             this.radioGroup1 = new DevExpress.XtraEditors.RadioGroup();
             this.gcPartymast = new DevExpress.XtraGrid.GridControl();
@@ -54,6 +55,7 @@ namespace QuickSMS
             this.groupControl1.Controls.Add(this.labelControl1);
             this.groupControl1.Controls.Add(this.lblCategory);
             this.groupControl1.Controls.Add(this.btnPrint);
+            this.groupControl1.Controls.Add(this.btnDesign);
             this.groupControl1.Controls.Add(this.cboReports);
             this.groupControl1.Location = new System.Drawing.Point(12, 12);
             this.groupControl1.Name = "groupControl1";
@@ -97,6 +99,12 @@ namespace QuickSMS
             // 
             // btnPrint
             // 
+            this.btnDesign.Location = new System.Drawing.Point(494, 43);
+            this.btnDesign.Name = "btnDesign";
+            this.btnDesign.Size = new System.Drawing.Size(90, 32);
+            this.btnDesign.TabIndex = 5;
+            this.btnDesign.Text = "&Design";
+            this.btnDesign.Click += new System.EventHandler(this.btnDesign_Click);
             this.btnPrint.Location = new System.Drawing.Point(590, 43);
             this.btnPrint.Name = "btnPrint";
             this.btnPrint.Size = new System.Drawing.Size(90, 32);

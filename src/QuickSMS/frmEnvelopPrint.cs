@@ -10,6 +10,7 @@ namespace QuickSMS
         private DevExpress.XtraGrid.Views.Grid.GridView gvPartymast;
         private DevExpress.XtraEditors.SimpleButton btnExit;
         private DevExpress.XtraEditors.SimpleButton btnPrint;
+        private DevExpress.XtraEditors.SimpleButton btnDesign;
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private DevExpress.XtraEditors.ComboBoxEdit cboReports;
         private DevExpress.XtraEditors.RadioGroup radioGroup1;
