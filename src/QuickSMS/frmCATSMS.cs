@@ -278,6 +278,8 @@ namespace QuickSMS
 
         private void gvAddresses_MouseDown(object sender, MouseEventArgs e)
         {
+            // A click on the SELECTED header ticks or clears every row.
+            view_MouseDown(sender, e);
         }
 
         private void btnAPI_Click(object sender, EventArgs e)
