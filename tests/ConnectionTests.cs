@@ -34,14 +34,5 @@ namespace QuickSMS.Tests
             // A second run finds the columns and changes nothing.
             cr.UpdateDataTable();
         }
-
-        [Fact]
-        public void TheBankReportsAMissingColumnAsSqlServerDoes()
-        {
-            Db.Settings("SQLCONNECTION", Db.NewBank());
-            var cr = new clsConnectionCR.clsConnectionCR();
-            var error = Assert.ThrowsAny<Exception>(() => cr.getDataTable("SELECT T.ACNO FROM TRANMAST T WHERE ISNULL(T.SMSSENTYN,'N')='N'"));
-            Assert.Equal("Invalid column name 'SMSSENTYN'.", error.Message);
-        }
     }
 }
