@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -9,63 +8,6 @@ using Xunit;
 
 namespace QuickSMS.Tests
 {
-    /// <summary>The modem and gateway stand-ins, started for a test and stopped after it.</summary>
-    public sealed class StandIn : IDisposable
-    {
-        readonly Process process;
-        public readonly string Log;
-
-        StandIn(string script, string argument, string log)
-        {
-            Log = log;
-            if (File.Exists(log)) File.Delete(log);
-            process = Process.Start(new ProcessStartInfo("python3", "\"" + script + "\" \"" + argument + "\" \"" + log + "\"") { UseShellExecute = false });
-        }
-
-        static string Stubs { get { return Path.GetFullPath(Path.Combine(Db.Folder, "../../../stubs")); } }
-
-        /// <summary>The modem stand-in on a pty named by the returned port path.</summary>
-        public static StandIn Modem(out string port)
-        {
-            port = Path.Combine(Db.Folder, "modem0");
-            if (File.Exists(port) || Directory.Exists(port)) File.Delete(port);
-            new FileInfo(port).Delete();
-            var modem = new StandIn(Path.Combine(Stubs, "modem/modem.py"), port, Path.Combine(Db.Folder, "modem.log"));
-            for (int i = 0; i < 200 && !File.Exists(port); i++) Thread.Sleep(50);
-            return modem;
-        }
-
-        /// <summary>The gateway stand-in on 127.0.0.1:port, with its xdg-open first on PATH.</summary>
-        public static StandIn Gateway(int port)
-        {
-            var gateway = new StandIn(Path.Combine(Stubs, "gateway/gateway.py"), port.ToString(), Path.Combine(Db.Folder, "gateway.log"));
-            Environment.SetEnvironmentVariable("PATH", Path.Combine(Stubs, "gateway") + ":" + Environment.GetEnvironmentVariable("PATH"));
-            for (int i = 0; i < 200; i++)
-            {
-                try { using (new System.Net.Sockets.TcpClient("127.0.0.1", port)) break; } catch (System.Net.Sockets.SocketException) { Thread.Sleep(50); }
-            }
-            return gateway;
-        }
-
-        /// <summary>The lines logged so far, waiting (boundedly) until there are at least count.</summary>
-        public string[] Lines(int count)
-        {
-            for (int i = 0; i < 200; i++)
-            {
-                var lines = File.Exists(Log) ? File.ReadAllLines(Log) : new string[0];
-                if (lines.Length >= count) return lines;
-                Thread.Sleep(50);
-            }
-            return File.Exists(Log) ? File.ReadAllLines(Log) : new string[0];
-        }
-
-        public void Dispose()
-        {
-            if (!process.HasExited) process.Kill();
-            process.WaitForExit();
-        }
-    }
-
     public class SendingTests
     {
         public SendingTests() { Db.Reset(); }

@@ -202,10 +202,10 @@ namespace DevExpress.XtraScheduler
         public void BeginInit() { }
         public void EndInit() { }
 
-        /// <summary>The appointments shown, in list order.</summary>
-        public List<Appointment> Shown { get; private set; } = new List<Appointment>();
+        // The appointments shown, in list order.
+        List<Appointment> Shown = new List<Appointment>();
 
-        public void RefreshList()
+        void RefreshList()
         {
             list.Items.Clear();
             if (storage == null) return;
