@@ -23,7 +23,7 @@ namespace QuickSMS
             cnSQL.Open();
         }
         clsConnection.clsConnection clsCon = new clsConnection.clsConnection();
-        string SMSMessage = "";
+        System.Collections.Generic.Dictionary<DataRow, string> SMSMessage = new System.Collections.Generic.Dictionary<DataRow, string>();
         OleDbConnection cnSQL;
         DataTable DTRecords = new DataTable();
         private void frmSMSGenerator_Load(object sender, EventArgs e)
@@ -53,7 +53,7 @@ namespace QuickSMS
 
         private void btnPIPGMonthlyCollection_Click(object sender, EventArgs e)
         {
-            SMSMessage = "";
+            SMSMessage.Clear();
             // Clearing the columns before rebinding lets the grid build its columns from the new
             // table's schema instead of keeping the previous button's layout.
             GVList.Columns.Clear();
@@ -71,7 +71,7 @@ namespace QuickSMS
             GVList.BestFitColumns();
             foreach (DataRow RRecord in DTRecords.Rows)
             {
-                SMSMessage = clsDefaultSettings.PIPG.getMonthlyDepositSMSString
+                SMSMessage[RRecord] = clsDefaultSettings.PIPG.getMonthlyDepositSMSString
                             .Replace("~ACNO", RRecord["NUM"].ToString())
                             .Replace("~TRDATE", RRecord["OP_DT"].ToString())
                             .Replace("~TRAMT", RRecord["Total"].ToString())
@@ -84,7 +84,7 @@ namespace QuickSMS
 
         private void btnPIPGMaturityReminder_Click(object sender, EventArgs e)
         {
-            SMSMessage = "";
+            SMSMessage.Clear();
             GVList.Columns.Clear();
             // The maturity date is computed as OP_DT plus Period months and must fall within the
             // chosen range, inclusive at both ends.
@@ -94,7 +94,7 @@ namespace QuickSMS
             GVList.BestFitColumns();
             foreach (DataRow RRecord in DTRecords.Rows)
             {
-                SMSMessage = clsDefaultSettings.PIPG.getMaturitySMSString
+                SMSMessage[RRecord] = clsDefaultSettings.PIPG.getMaturitySMSString
                             .Replace("~ACNO", RRecord["Num"].ToString())
                             .Replace("~TRDATE", RRecord["OP_DT"].ToString())
                             .Replace("~TODAY", System.DateTime.Today.ToString("dd/MM/yyyy"))
@@ -105,7 +105,7 @@ namespace QuickSMS
 
         private void btnPIMAMaturityReminder_Click(object sender, EventArgs e)
         {
-            SMSMessage = "";
+            SMSMessage.Clear();
             GVList.Columns.Clear();
             DTRecords = clsCon.getDataTable("SELECT Phone1 as PHONE,Num,ANO,Name,OP_DT FROM Pimamast WHERE DATEADD(m,Period,OP_DT)>='" + dtpFromDate.DateTime.Date.ToString("dd/MMM/yyyy") + "' AND DATEADD(m,Period,OP_DT)<='" + dtpUptoDate.DateTime.Date.ToString("dd/MMM/yyyy") + "' ORDER BY NUM", this.cnSQL);
             GCList.DataSource = DTRecords;
@@ -113,7 +113,7 @@ namespace QuickSMS
             GVList.BestFitColumns();
             foreach (DataRow RRecord in DTRecords.Rows)
             {
-                SMSMessage = clsDefaultSettings.PIMA.getMaturitySMSString
+                SMSMessage[RRecord] = clsDefaultSettings.PIMA.getMaturitySMSString
                             .Replace("~ACNO", RRecord["Num"].ToString())
                             .Replace("~TRDATE", RRecord["OP_DT"].ToString())
                             .Replace("~TODAY", System.DateTime.Today.ToString("dd/MM/yyyy"))
@@ -124,7 +124,7 @@ namespace QuickSMS
 
         private void btnFIXDMaturityReminder_Click(object sender, EventArgs e)
         {
-            SMSMessage = "";
+            SMSMessage.Clear();
             GVList.Columns.Clear();
             // The inner join lists only deposits that have a matching FDMember row. Closed
             // deposits (Cl_dt set) are left out.
@@ -134,7 +134,7 @@ namespace QuickSMS
             GVList.BestFitColumns();
             foreach (DataRow RRecord in DTRecords.Rows)
             {
-                SMSMessage = clsDefaultSettings.FIXD.getMaturityReminderSMSString
+                SMSMessage[RRecord] = clsDefaultSettings.FIXD.getMaturityReminderSMSString
                             .Replace("~ACNO", RRecord["FdrNo"].ToString())
                             .Replace("~TRDATE", RRecord["Matu_Date"].ToString())
                             .Replace("~TRAMT", RRecord["FD_Amt"].ToString())
@@ -181,9 +181,9 @@ namespace QuickSMS
                 // This statement uses #date# literals, a different date syntax from the DATEADD
                 // queries above, and it runs on clsConnectionStatic.con rather than cnSQL. Single
                 // quotes are doubled so the message and phone number stay inside their string
-                // literals. Each grid row gets one history row, and every row shares the same
-                // message text and the same send date.
-                clsCon.ExecuteQuery("INSERT INTO SMSHistory (SMSGenerateDate,SMSString,SMSto,SMSSendDate) VALUES (#" + System.DateTime.Today.Date.ToString("dd/MMM/yyyy") + "#,'" + SMSMessage.Replace("'", "''") + "','" + GVList.GetRowCellValue(i,"PHONE").ToString().Replace("'", "''") + "',#" + dtpSendDate.DateTime.Date.ToString("dd/MMM/yyyy") + "#)", clsConnection.clsConnectionStatic.con);
+                // literals. Each grid row gets one history row with the text built from its own
+                // values, and every row shares the same send date.
+                clsCon.ExecuteQuery("INSERT INTO SMSHistory (SMSGenerateDate,SMSString,SMSto,SMSSendDate) VALUES (#" + System.DateTime.Today.Date.ToString("dd/MMM/yyyy") + "#,'" + SMSMessage[GVList.GetDataRow(i)].Replace("'", "''") + "','" + GVList.GetRowCellValue(i,"PHONE").ToString().Replace("'", "''") + "',#" + dtpSendDate.DateTime.Date.ToString("dd/MMM/yyyy") + "#)", clsConnection.clsConnectionStatic.con);
                 S = (Int16)(S + 1);
             }
             clsCon.MsgInfo("Total Message Generated : " + S.ToString().Trim(), "Message");

@@ -317,6 +317,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (data == null || rowHandle < 0 || rowHandle >= data.Count || !data.Table.Columns.Contains(fieldName)) return null;
             return data[rowHandle][fieldName];
         }
+        public DataRow GetDataRow(int rowHandle) { return data == null || rowHandle < 0 || rowHandle >= data.Count ? null : data[rowHandle].Row; }
         public object GetRowCellValue(int rowHandle, GridColumn column) { return column == null ? null : GetRowCellValue(rowHandle, column.FieldName); }
         public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(focusedRowHandle, fieldName); }
         public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(focusedRowHandle, column); }
