@@ -62,7 +62,7 @@ namespace QuickSMS.Tests
             Db.Settings("SQLCONNECTION", Db.NewBank(), "PREFIXSOCIETY", " -SOC");
             string[] templates = { "PIPGTransaction", "PIMATransaction", "MEMBShare", "LOANInstalments", "CSAVTransaction", "SAVETransaction", "OMSVTransaction", "DSAVTransaction", "FIXDNew" };
             foreach (var t in templates)
-                Db.Exec(Db.BaseMent, "INSERT INTO SMSSENDCAT (SystemName,Active,SMSString) VALUES (?,'YES',?)", t, t + " ~ACNO ~CRDB ~TRAMT BAL ~BALANCE");
+                Db.Exec(Db.BaseMent, "INSERT INTO SMSSENDCAT (SystemName,Active,SMSString) VALUES (?,'YES',?)", t, t + " ~ACNO ~CRDB ~TRAMT BAL ~BALANCE" + (t == "PIPGTransaction" ? " AT ~NOW" : ""));
             string day = "2026-12-01 00:00:00";
             Bank("INSERT INTO PIPDAMAS (NUM,PHONE1) VALUES ('P1','9000000001')");
             Bank("INSERT INTO PIPGTRAN (RecGUID,RNO,NUM,TRANDATE,CR_AMT,DR_AMT) VALUES ('g1','PG1','P1',?,200,0)", day);
@@ -83,10 +83,12 @@ namespace QuickSMS.Tests
             try
             {
                 // The first pass finds no SMSSENTYN columns and adds them; later passes collect.
+                string before = DateTime.Now.ToString("HH:mm tt");
                 for (int pass = 0; pass < 3; pass++) Ui.Run(() => Priv.Call(main, "tmrCollectCR_Tick", main, EventArgs.Empty));
+                string after = DateTime.Now.ToString("HH:mm tt");
                 var queued = Db.Rows(Db.BaseMent, "SELECT SMSto, SMSString FROM SMSHistory ORDER BY SMSto, SMSString");
+                Assert.Contains(queued[0], new[] { before, after }.Select(now => "9000000001|PIPGTransaction P1 CREDITED 200 BAL 200 AT " + now + " -SOC"));
                 Assert.Equal(new[] {
-                    "9000000001|PIPGTransaction P1 CREDITED 200 BAL 200 -SOC",
                     "9000000002|PIMATransaction PM1 CREDITED 500 BAL 500 -SOC",
                     "9000000003|CSAVTransaction C1 CREDITED 50 BAL 50 -SOC",
                     "9000000003|LOANInstalments L1 DEBITED 1000 BAL -1000 -SOC",
@@ -95,7 +97,7 @@ namespace QuickSMS.Tests
                     "9000000004|SAVETransaction S1 DEBITED 200 BAL 500 -SOC",
                     "9000000005|OMSVTransaction O1 CREDITED 80 BAL 80 -SOC",
                     "9000000006|DSAVTransaction D1 CREDITED 90 BAL 90 -SOC",
-                    "9000000007|FIXDNew F1 CREDITED 5000 BAL ~BALANCE -SOC" }, queued);
+                    "9000000007|FIXDNew F1 CREDITED 5000 BAL ~BALANCE -SOC" }, queued.Skip(1));
                 Assert.Equal(0L, Db.Scalar(Db.BankFile, "SELECT COUNT(*) FROM TRANMAST WHERE IFNULL(SMSSENTYN,'N')='N' AND ACNO<>'M2'"));
                 Assert.Equal("Y", Db.Scalar(Db.BankFile, "SELECT SMSSENTYN FROM PIPGTRAN"));
                 Assert.Equal(DBNull.Value, Db.Scalar(Db.BankFile, "SELECT SMSSENTYN FROM TRANMAST WHERE ACNO='M2'"));

@@ -246,12 +246,12 @@ namespace QuickSMS
 							// the credit one. If both are zero, only the society prefix is queued.
 							if(Convert.ToDouble(dr["Cr_Amt"].ToString())>0)
 							{
-								SMSMessage=clsDefaultSettings.PIPG.getTransactionSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Cr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:MM tt")).Replace("~BALANCE",dr["Balance"].ToString()).Replace("~CRDB","CREDITED");
+								SMSMessage=clsDefaultSettings.PIPG.getTransactionSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Cr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE",dr["Balance"].ToString()).Replace("~CRDB","CREDITED");
 							}
 
 							if(Convert.ToDouble(dr["Dr_Amt"].ToString())>0)
 							{
-								SMSMessage=clsDefaultSettings.PIPG.getTransactionSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Dr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:MM tt")).Replace("~BALANCE",dr["Balance"].ToString()).Replace("~CRDB","DEBITED");
+								SMSMessage=clsDefaultSettings.PIPG.getTransactionSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Dr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE",dr["Balance"].ToString()).Replace("~CRDB","DEBITED");
 							}
 
 							// Rows whose phone is not exactly ten characters are neither queued
@@ -293,12 +293,12 @@ namespace QuickSMS
 							{
 								// Closing messages leave ~BALANCE empty instead of giving a
 								// figure.
-								SMSMessage=clsDefaultSettings.PIPG.getClosingSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Cr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:MM tt")).Replace("~BALANCE","").Replace("~CRDB","CREDITED");
+								SMSMessage=clsDefaultSettings.PIPG.getClosingSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Cr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE","").Replace("~CRDB","CREDITED");
 							}
 
 							if(Convert.ToDouble(dr["Dr_Amt"].ToString())>0)
 							{
-								SMSMessage=clsDefaultSettings.PIPG.getClosingSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Dr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:MM tt")).Replace("~BALANCE","").Replace("~CRDB","DEBITED");
+								SMSMessage=clsDefaultSettings.PIPG.getClosingSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Dr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE","").Replace("~CRDB","DEBITED");
 							}
 
 							if(dr["Phone1"].ToString().Length==10)
@@ -332,7 +332,7 @@ namespace QuickSMS
 							
 							// The new-account template has no ~BALANCE or ~CRDB replacement, so
 							// those tokens stay as literal text if the template uses them.
-							SMSMessage=clsDefaultSettings.PIPG.getNewSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["OP_DT"].ToString()).Replace("~TRAMT",dr["DailyAmt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:MM tt"));
+							SMSMessage=clsDefaultSettings.PIPG.getNewSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["OP_DT"].ToString()).Replace("~TRAMT",dr["DailyAmt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:mm tt"));
 
 							if(dr["Phone1"].ToString().Length==10)
 							{
@@ -366,12 +366,12 @@ namespace QuickSMS
 							dr = dr_loopVariable;
 							if(Convert.ToDouble(dr["Cr_Amt"].ToString())>0)
 							{
-								SMSMessage=clsDefaultSettings.PIPG.getAgentDepositSMSString.Replace("~ACNO",dr["ANO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Cr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:MM tt")).Replace("~BALANCE",dr["BALANCE"].ToString()).Replace("~CRDB","CREDITED");
+								SMSMessage=clsDefaultSettings.PIPG.getAgentDepositSMSString.Replace("~ACNO",dr["ANO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Cr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE",dr["BALANCE"].ToString()).Replace("~CRDB","CREDITED");
 							}
 
 							if(Convert.ToDouble(dr["Dr_Amt"].ToString())>0)
 							{
-								SMSMessage=clsDefaultSettings.PIPG.getAgentDepositSMSString.Replace("~ACNO",dr["Ano"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Dr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:MM tt")).Replace("~BALANCE",dr["BALANCE"].ToString()).Replace("~CRDB","DEBITED");
+								SMSMessage=clsDefaultSettings.PIPG.getAgentDepositSMSString.Replace("~ACNO",dr["Ano"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Dr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE",dr["BALANCE"].ToString()).Replace("~CRDB","DEBITED");
 							}
 
 							if(dr["Phone1"].ToString().Length==10)
@@ -428,11 +428,11 @@ namespace QuickSMS
 							SMSMessage="";
 							if(Convert.ToDouble(dr["Cr_Amt"].ToString())>0)
 							{
-								SMSMessage=clsDefaultSettings.PIMA.getTransactionSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Cr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:MM tt")).Replace("~BALANCE",dr["Balance"].ToString()).Replace("~CRDB","CREDITED");
+								SMSMessage=clsDefaultSettings.PIMA.getTransactionSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Cr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE",dr["Balance"].ToString()).Replace("~CRDB","CREDITED");
 							}
 							if(Convert.ToDouble(dr["Dr_Amt"].ToString())>0)
 							{
-								SMSMessage=clsDefaultSettings.PIMA.getTransactionSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Dr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:MM tt")).Replace("~BALANCE",dr["Balance"].ToString()).Replace("~CRDB","DEBITED");
+								SMSMessage=clsDefaultSettings.PIMA.getTransactionSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Dr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE",dr["Balance"].ToString()).Replace("~CRDB","DEBITED");
 							}
 							if(dr["Phone1"].ToString().Length==10)
 							{
@@ -466,11 +466,11 @@ namespace QuickSMS
 							dr = dr_loopVariable;
 							if(Convert.ToDouble(dr["Cr_Amt"].ToString())>0)
 							{
-								SMSMessage=clsDefaultSettings.PIMA.getClosingSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Cr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:MM tt")).Replace("~BALANCE","").Replace("~CRDB","CREDITED");
+								SMSMessage=clsDefaultSettings.PIMA.getClosingSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Cr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE","").Replace("~CRDB","CREDITED");
 							}
 							if(Convert.ToDouble(dr["Dr_Amt"].ToString())>0)
 							{
-								SMSMessage=clsDefaultSettings.PIMA.getClosingSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Dr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:MM tt")).Replace("~BALANCE","").Replace("~CRDB","DEBITED");
+								SMSMessage=clsDefaultSettings.PIMA.getClosingSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Dr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE","").Replace("~CRDB","DEBITED");
 							}
 							if(dr["Phone1"].ToString().Length==10)
 							{
@@ -500,7 +500,7 @@ namespace QuickSMS
 						{
 							dr = dr_loopVariable;
 							
-							SMSMessage=clsDefaultSettings.PIMA.getNewSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["OP_DT"].ToString()).Replace("~TRAMT",dr["MonthlyAmt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:MM tt"));
+							SMSMessage=clsDefaultSettings.PIMA.getNewSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["OP_DT"].ToString()).Replace("~TRAMT",dr["MonthlyAmt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:mm tt"));
 
 							if(dr["Phone1"].ToString().Length==10)
 							{
