@@ -66,9 +66,10 @@ namespace QuickSMS.Tests
                 Priv.Get<TextEdit>(form, "txtNoOfChq").Text = "5";
                 Priv.Call(form, "txtNoOfChq_Validating", form, new System.ComponentModel.CancelEventArgs());
                 Assert.Equal("105", Priv.Get<TextEdit>(form, "txtUptoNo").Text);
+                Priv.Get<DateEdit>(form, "dtpBookDate").DateTime = new DateTime(2026, 3, 5);
                 Priv.Click(form, "btnSave");
             });
-            Assert.Equal("1|7|1|101|105", Db.Rows(Db.BaseMent, "SELECT ID||'|'||BANKID||'|'||BOOKNO||'|'||FROMNO||'|'||UPTONO FROM CHQBOOKMAST").Single());
+            Assert.Equal("1|7|1|2026-03-05 00:00:00|101|105", Db.Rows(Db.BaseMent, "SELECT ID||'|'||BANKID||'|'||BOOKNO||'|'||BOOKDATE||'|'||FROMNO||'|'||UPTONO FROM CHQBOOKMAST").Single());
             Assert.Equal(new[] { "101", "102", "103", "104", "105" }, Db.Rows(Db.BaseMent, "SELECT CHQNO FROM CHQBOOKTRAN WHERE CHQBOOKMASTID=1 ORDER BY ID"));
 
             form = Ui.Open<frmBookMast>();

@@ -84,7 +84,7 @@ namespace QuickSMS
             // The master row is written before any cheque rows, and txtUptoNo is only filled when
             // txtNoOfChq is validated. FROMNO and UPTONO are stored as quoted text, while the loop
             // below converts them to numbers.
-            clsCon.ExecuteQuery("INSERT INTO CHQBOOKMAST (ID,BANKID,BOOKNO,BOOKDATE,FROMNO,UPTONO) VALUES (" + sqlNumber(txtID.Text) + "," + sqlNumber(cboBankID.Text) + "," + sqlNumber(txtBookNo.Text) +"," + "#" +  dtpBookDate.DateTime.Date.ToString("dd/MM/yyyy") + "#, '" + sqlText(txtFromNo.Text) + "','" + sqlText(txtUptoNo.Text) + "')");
+            clsCon.ExecuteQuery("INSERT INTO CHQBOOKMAST (ID,BANKID,BOOKNO,BOOKDATE,FROMNO,UPTONO) VALUES (" + sqlNumber(txtID.Text) + "," + sqlNumber(cboBankID.Text) + "," + sqlNumber(txtBookNo.Text) +"," + "#" +  dtpBookDate.DateTime.Date.ToString("dd/MMM/yyyy") + "#, '" + sqlText(txtFromNo.Text) + "','" + sqlText(txtUptoNo.Text) + "')");
             double ID;
 
             // Tran IDs are taken once as MAX(ID)+1 and then counted up locally, so the rows of one
