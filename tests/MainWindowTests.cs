@@ -164,6 +164,8 @@ namespace QuickSMS.Tests
                     var grid = Priv.Get<DevExpress.XtraGrid.GridControl>(main, "gcSMSSent");
                     var tips = Priv.Get<DevExpress.Utils.ToolTipController>(main, "toolTipController1");
                     var dgv = grid.Controls.OfType<DataGridView>().Single();
+                    var first = dgv.GetCellDisplayRectangle(1, 0, false);
+                    Assert.Equal("first", tips.ShowFor(dgv, new Point(first.X + 5, first.Y + 5)));
                     var cell = dgv.GetCellDisplayRectangle(1, 1, false);
                     Assert.Equal("second message in full", tips.ShowFor(dgv, new Point(cell.X + 5, cell.Y + 5)));
                     Assert.False(Priv.Get<DevExpress.XtraNavBar.NavBarGroup>(main, "navBarSkin").Visible);

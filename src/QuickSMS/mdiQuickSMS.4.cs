@@ -528,9 +528,9 @@ namespace QuickSMS
                 if (gvSMSSent.RowCount > 0)
                 {
                     DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo info = gvSMSSent.CalcHitInfo(e.ControlMousePosition);
-                    // Only cells with a column and a row handle of 1 or more get a tooltip showing
-                    // the full message.
-                    if (info.Column != null && info.RowHandle >= 1)
+                    // Only cells with a column and a data row get a tooltip showing the full
+                    // message.
+                    if (info.Column != null && info.RowHandle >= 0)
                     {
                         // The key combines the row handle and field name, so moving to another
                         // cell produces a new tooltip rather than reusing the last one.

@@ -86,7 +86,12 @@ namespace DevExpress.Utils
             var args = new ToolTipControllerGetActiveObjectInfoEventArgs(control, position);
             if (GetActiveObjectInfo != null) GetActiveObjectInfo(this, args);
             if (args.Info == null) { tip.Hide(control); lastObject = null; return null; }
-            if (!Equals(args.Info.Object, lastObject)) tip.SetToolTip(control, args.Info.Text);
+            if (!Equals(args.Info.Object, lastObject))
+            {
+                // Shown at once below the pointer, moved left where the text would run past the screen's edge.
+                int right = control.PointToClient(new Point(Screen.FromControl(control).Bounds.Right, 0)).X - TextRenderer.MeasureText(args.Info.Text, Control.DefaultFont).Width - 10;
+                tip.Show(args.Info.Text, control, Math.Min(position.X, right), position.Y + 20);
+            }
             lastObject = args.Info.Object;
             return args.Info.Text;
         }
