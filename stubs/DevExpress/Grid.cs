@@ -314,8 +314,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public object GetRowCellValue(int rowHandle, string fieldName)
         {
-            if (data == null || rowHandle < 0 || rowHandle >= data.Count || !data.Table.Columns.Contains(fieldName)) return null;
-            return data[rowHandle][fieldName];
+            var row = GetDataRow(rowHandle);
+            return row == null || !row.Table.Columns.Contains(fieldName) ? null : row[fieldName];
         }
         public DataRow GetDataRow(int rowHandle) { return data == null || rowHandle < 0 || rowHandle >= data.Count ? null : data[rowHandle].Row; }
         public object GetRowCellValue(int rowHandle, GridColumn column) { return column == null ? null : GetRowCellValue(rowHandle, column.FieldName); }
