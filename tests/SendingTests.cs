@@ -48,6 +48,16 @@ namespace QuickSMS.Tests
                     Ui.Run(() => Priv.Call(main, "tmrSendSMS_Tick", main, EventArgs.Empty));
                     Assert.Equal("NO", Db.Scalar(Db.BaseMent, "SELECT SentYN FROM SMSHistory WHERE SMSto='9111111111'"));
                     Assert.Equal(2, modem.Lines(0).Length);
+
+                    // A port that cannot be opened fails the tick, and the timers run on for the next one.
+                    clsDefaultSettings.General.getMaxSMSperDay = "0";
+                    clsDefaultSettings.General.getPORT = System.IO.Path.Combine(Db.Folder, "no-modem");
+                    Ui.Run(() =>
+                    {
+                        Priv.Call(main, "tmrSendSMS_Tick", main, EventArgs.Empty);
+                        Assert.NotEqual("", Priv.Get<DevExpress.XtraBars.BarStaticItem>(main, "barMessage").Caption);
+                        Assert.True(Priv.Get<System.Windows.Forms.Timer>(main, "tmrSendSMS").Enabled);
+                    });
                 }
                 finally { Ui.Close(main); }
             }
@@ -60,7 +70,7 @@ namespace QuickSMS.Tests
         {
             Ui.AnswerMessages(DialogResult.Yes);
             Db.Settings("SQLCONNECTION", Db.NewBank(), "PREFIXSOCIETY", " -SOC");
-            string[] templates = { "PIPGTransaction", "PIMATransaction", "MEMBShare", "LOANInstalments", "CSAVTransaction", "SAVETransaction", "OMSVTransaction", "DSAVTransaction", "FIXDNew" };
+            string[] templates = { "PIPGTransaction", "PIMATransaction", "MEMBShare", "LOANInstalments", "CSAVTransaction", "SAVETransaction", "OMSVTransaction", "DSAVTransaction", "FIXDNew", "FIXDClosing" };
             foreach (var t in templates)
                 Db.Exec(Db.BaseMent, "INSERT INTO SMSSENDCAT (SystemName,Active,SMSString) VALUES (?,'YES',?)", t, t + " ~ACNO ~CRDB ~TRAMT BAL ~BALANCE" + (t == "PIPGTransaction" ? " AT ~NOW" : ""));
             string day = "2026-12-01 00:00:00";
@@ -78,14 +88,18 @@ namespace QuickSMS.Tests
             Bank("INSERT INTO TRANMAST (RecGUID,RNO,ACNO,TRANDATE,TRANTYPE,CR_AMT,DR_AMT,M_TYPE) VALUES " +
                 "('t1','R1','PM1',?,'R',500,0,'PIMA'), ('t2','R2','M1',?,'R',100,0,'MEMB'), ('t3','R3','M2',?,'R',100,0,'MEMB'), " +
                 "('t4','R4','L1',?,'R',0,1000,'LOAN'), ('t5','R5','C1',?,'R',50,0,'CSAV'), ('t6','R6','S1',?,'R',700,0,'SAVE'), " +
-                "('t7','R7','S1',?,'P',0,200,'SAVE'), ('t8','R8','O1',?,'R',80,0,'OMSV'), ('t9','R9','D1',?,'R',90,0,'DSAV')", day, day, day, day, day, day, day, day, day);
+                "('t7','R7','S1',?,'P',0,200,'SAVE'), ('t8','R8','O1',?,'R',80,0,'OMSV'), ('t9','R9','D1',?,'R',90,0,'DSAV'), " +
+                // A transfer: the loan's voucher R4 also carries a savings posting.
+                "('t10','R4','S1',?,'P',0,300,'SAVE')", day, day, day, day, day, day, day, day, day, day);
+            // Two closings of a deposit, the second with no amount.
+            Bank("INSERT INTO TRANMAST (RecGUID,RNO,ACNO,TRANDATE,TRANTYPE,CR_AMT,DR_AMT,M_TYPE,RptMod) VALUES ('t11','R11','F1',?,'P',5000,0,'FIXD','FCLO'), ('t12','R12','F1',?,'P',0,0,'FIXD','FCLO')", day, day);
             var main = Ui.OpenMain();
             try
             {
                 // The first pass finds no SMSSENTYN columns and adds them; later passes collect.
-                string before = DateTime.Now.ToString("HH:mm tt");
+                string before = DateTime.Now.ToString("hh:mm tt");
                 for (int pass = 0; pass < 3; pass++) Ui.Run(() => Priv.Call(main, "tmrCollectCR_Tick", main, EventArgs.Empty));
-                string after = DateTime.Now.ToString("HH:mm tt");
+                string after = DateTime.Now.ToString("hh:mm tt");
                 var queued = Db.Rows(Db.BaseMent, "SELECT SMSto, SMSString FROM SMSHistory ORDER BY SMSto, SMSString");
                 Assert.Contains(queued[0], new[] { before, after }.Select(now => "9000000001|PIPGTransaction P1 CREDITED 200 BAL 200 AT " + now + " -SOC"));
                 Assert.Equal(new[] {
@@ -93,10 +107,13 @@ namespace QuickSMS.Tests
                     "9000000003|CSAVTransaction C1 CREDITED 50 BAL 50 -SOC",
                     "9000000003|LOANInstalments L1 DEBITED 1000 BAL -1000 -SOC",
                     "9000000003|MEMBShare M1 CREDITED 100 BAL 100 -SOC",
-                    "9000000004|SAVETransaction S1 CREDITED 700 BAL 500 -SOC",
-                    "9000000004|SAVETransaction S1 DEBITED 200 BAL 500 -SOC",
+                    "9000000004|SAVETransaction S1 CREDITED 700 BAL 200 -SOC",
+                    "9000000004|SAVETransaction S1 DEBITED 200 BAL 200 -SOC",
+                    "9000000004|SAVETransaction S1 DEBITED 300 BAL 200 -SOC",
                     "9000000005|OMSVTransaction O1 CREDITED 80 BAL 80 -SOC",
                     "9000000006|DSAVTransaction D1 CREDITED 90 BAL 90 -SOC",
+                    "9000000007| -SOC",
+                    "9000000007|FIXDClosing F1 CREDITED 5000 BAL  -SOC",
                     "9000000007|FIXDNew F1 CREDITED 5000 BAL ~BALANCE -SOC" }, queued.Skip(1));
                 Assert.Equal(0L, Db.Scalar(Db.BankFile, "SELECT COUNT(*) FROM TRANMAST WHERE IFNULL(SMSSENTYN,'N')='N' AND ACNO<>'M2'"));
                 Assert.Equal("Y", Db.Scalar(Db.BankFile, "SELECT SMSSENTYN FROM PIPGTRAN"));

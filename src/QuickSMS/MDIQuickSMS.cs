@@ -125,6 +125,7 @@ namespace QuickSMS
 
 		private void tmrSendSMS_Tick(object sender, System.EventArgs e)
 		{
+			QuickSMS.clsSms clss=null;
 			try
 			{
 				// Sending runs only when radioGroup index 0 is chosen, and the constructor selects
@@ -134,13 +135,13 @@ namespace QuickSMS
 				{
 					barMessage.Caption="";
 					// All three timers are stopped so that no tick fires while the modem sends and
-					// the banking database is read. They are switched back on only at the end of
-					// the try block.
+					// the banking database is read. They are switched back on at the end of the
+					// try block, or in the catch when a step fails.
 					timerStatus(false);
 					System.Data.DataTable dt=new System.Data.DataTable();
 					System.Data.OleDb.OleDbCommand cmd;
 
-					QuickSMS.clsSms clss=new QuickSMS.clsSms(clsDefaultSettings.General.getPORT.ToString());
+					clss=new QuickSMS.clsSms(clsDefaultSettings.General.getPORT.ToString());
 					clss.Opens();
 					// The date is written between # signs as a Jet date literal. Rows dated up to
 					// today are picked up, including older rows that were never sent.
@@ -184,6 +185,9 @@ namespace QuickSMS
 			}
 			catch(Exception ex)
 			{
+				// The port is closed and the timers restarted, so the next tick tries again.
+				if(clss!=null) clss.Closes();
+				timerStatus(true);
 				barMessage.Caption=ex.Message.ToString();
                 clsCommonFunctions.clsCommonFunctions.ErrorLog(ex.Message + ">>" + this.Name);
 			}
@@ -246,12 +250,12 @@ namespace QuickSMS
 							// the credit one. If both are zero, only the society prefix is queued.
 							if(Convert.ToDouble(dr["Cr_Amt"].ToString())>0)
 							{
-								SMSMessage=clsDefaultSettings.PIPG.getTransactionSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Cr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE",dr["Balance"].ToString()).Replace("~CRDB","CREDITED");
+								SMSMessage=clsDefaultSettings.PIPG.getTransactionSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Cr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE",dr["Balance"].ToString()).Replace("~CRDB","CREDITED");
 							}
 
 							if(Convert.ToDouble(dr["Dr_Amt"].ToString())>0)
 							{
-								SMSMessage=clsDefaultSettings.PIPG.getTransactionSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Dr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE",dr["Balance"].ToString()).Replace("~CRDB","DEBITED");
+								SMSMessage=clsDefaultSettings.PIPG.getTransactionSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Dr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE",dr["Balance"].ToString()).Replace("~CRDB","DEBITED");
 							}
 
 							// Rows whose phone is not exactly ten characters are neither queued
@@ -289,16 +293,17 @@ namespace QuickSMS
 						foreach(System.Data.DataRow dr_loopVariable in dt.Rows)
 						{
 							dr = dr_loopVariable;
+							SMSMessage="";
 							if(Convert.ToDouble(dr["Cr_Amt"].ToString())>0)
 							{
 								// Closing messages leave ~BALANCE empty instead of giving a
 								// figure.
-								SMSMessage=clsDefaultSettings.PIPG.getClosingSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Cr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE","").Replace("~CRDB","CREDITED");
+								SMSMessage=clsDefaultSettings.PIPG.getClosingSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Cr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE","").Replace("~CRDB","CREDITED");
 							}
 
 							if(Convert.ToDouble(dr["Dr_Amt"].ToString())>0)
 							{
-								SMSMessage=clsDefaultSettings.PIPG.getClosingSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Dr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE","").Replace("~CRDB","DEBITED");
+								SMSMessage=clsDefaultSettings.PIPG.getClosingSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Dr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE","").Replace("~CRDB","DEBITED");
 							}
 
 							if(dr["Phone1"].ToString().Length==10)
@@ -311,7 +316,7 @@ namespace QuickSMS
 								cmd.Parameters.AddWithValue("@RecGUID",dr["RecGUID"].ToString());
 								cmd.Parameters.AddWithValue("@Rno",dr["Rno"].ToString());
 								cmd.ExecuteNonQuery();
-								cmd=new System.Data.OleDb.OleDbCommand("UPDATE TranMast SET SMSSENTYN='Y' WHERE RNO=?",cnSQL);
+								cmd=new System.Data.OleDb.OleDbCommand("UPDATE TranMast SET SMSSENTYN='Y' WHERE RNO=? AND M_TYPE='PIPG'",cnSQL);
 								cmd.Parameters.AddWithValue("@Rno",dr["Rno"]);
 								cmd.ExecuteNonQuery();
 							}
@@ -332,7 +337,7 @@ namespace QuickSMS
 							
 							// The new-account template has no ~BALANCE or ~CRDB replacement, so
 							// those tokens stay as literal text if the template uses them.
-							SMSMessage=clsDefaultSettings.PIPG.getNewSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["OP_DT"].ToString()).Replace("~TRAMT",dr["DailyAmt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:mm tt"));
+							SMSMessage=clsDefaultSettings.PIPG.getNewSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["OP_DT"].ToString()).Replace("~TRAMT",dr["DailyAmt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("hh:mm tt"));
 
 							if(dr["Phone1"].ToString().Length==10)
 							{
@@ -364,14 +369,15 @@ namespace QuickSMS
 						foreach(System.Data.DataRow dr_loopVariable in dt.Rows)
 						{
 							dr = dr_loopVariable;
+							SMSMessage="";
 							if(Convert.ToDouble(dr["Cr_Amt"].ToString())>0)
 							{
-								SMSMessage=clsDefaultSettings.PIPG.getAgentDepositSMSString.Replace("~ACNO",dr["ANO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Cr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE",dr["BALANCE"].ToString()).Replace("~CRDB","CREDITED");
+								SMSMessage=clsDefaultSettings.PIPG.getAgentDepositSMSString.Replace("~ACNO",dr["ANO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Cr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE",dr["BALANCE"].ToString()).Replace("~CRDB","CREDITED");
 							}
 
 							if(Convert.ToDouble(dr["Dr_Amt"].ToString())>0)
 							{
-								SMSMessage=clsDefaultSettings.PIPG.getAgentDepositSMSString.Replace("~ACNO",dr["Ano"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Dr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE",dr["BALANCE"].ToString()).Replace("~CRDB","DEBITED");
+								SMSMessage=clsDefaultSettings.PIPG.getAgentDepositSMSString.Replace("~ACNO",dr["Ano"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Dr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE",dr["BALANCE"].ToString()).Replace("~CRDB","DEBITED");
 							}
 
 							if(dr["Phone1"].ToString().Length==10)
@@ -382,7 +388,7 @@ namespace QuickSMS
 								cmd.Parameters.AddWithValue("@SMSString",SMSMessage);
 								cmd.Parameters.AddWithValue("@SMSto",dr["Phone1"].ToString());
 								cmd.ExecuteNonQuery();
-								cmd=new System.Data.OleDb.OleDbCommand("UPDATE tranmast SET SMSSENTYN='Y' WHERE Rno=?",cnSQL);
+								cmd=new System.Data.OleDb.OleDbCommand("UPDATE tranmast SET SMSSENTYN='Y' WHERE Rno=? AND M_TYPE='PIPG'",cnSQL);
 								cmd.Parameters.AddWithValue("@Rno",dr["RNO"].ToString());
 								cmd.ExecuteNonQuery();
 							}
@@ -428,11 +434,11 @@ namespace QuickSMS
 							SMSMessage="";
 							if(Convert.ToDouble(dr["Cr_Amt"].ToString())>0)
 							{
-								SMSMessage=clsDefaultSettings.PIMA.getTransactionSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Cr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE",dr["Balance"].ToString()).Replace("~CRDB","CREDITED");
+								SMSMessage=clsDefaultSettings.PIMA.getTransactionSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Cr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE",dr["Balance"].ToString()).Replace("~CRDB","CREDITED");
 							}
 							if(Convert.ToDouble(dr["Dr_Amt"].ToString())>0)
 							{
-								SMSMessage=clsDefaultSettings.PIMA.getTransactionSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Dr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE",dr["Balance"].ToString()).Replace("~CRDB","DEBITED");
+								SMSMessage=clsDefaultSettings.PIMA.getTransactionSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Dr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE",dr["Balance"].ToString()).Replace("~CRDB","DEBITED");
 							}
 							if(dr["Phone1"].ToString().Length==10)
 							{
@@ -443,7 +449,7 @@ namespace QuickSMS
 								cmd.Parameters.AddWithValue("@RecGUID",dr["RecGUID"].ToString());
 								cmd.Parameters.AddWithValue("@Rno",dr["Rno"].ToString());
 								cmd.ExecuteNonQuery();
-								cmd=new System.Data.OleDb.OleDbCommand("UPDATE TRANMAST SET SMSSENTYN='Y' WHERE RNO=?",cnSQL);
+								cmd=new System.Data.OleDb.OleDbCommand("UPDATE TRANMAST SET SMSSENTYN='Y' WHERE RNO=? AND M_TYPE='PIMA'",cnSQL);
 								cmd.Parameters.AddWithValue("@Rno",dr["Rno"]);
 								cmd.ExecuteNonQuery();
 							}
@@ -464,13 +470,14 @@ namespace QuickSMS
 						foreach(System.Data.DataRow dr_loopVariable in dt.Rows)
 						{
 							dr = dr_loopVariable;
+							SMSMessage="";
 							if(Convert.ToDouble(dr["Cr_Amt"].ToString())>0)
 							{
-								SMSMessage=clsDefaultSettings.PIMA.getClosingSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Cr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE","").Replace("~CRDB","CREDITED");
+								SMSMessage=clsDefaultSettings.PIMA.getClosingSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Cr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE","").Replace("~CRDB","CREDITED");
 							}
 							if(Convert.ToDouble(dr["Dr_Amt"].ToString())>0)
 							{
-								SMSMessage=clsDefaultSettings.PIMA.getClosingSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Dr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE","").Replace("~CRDB","DEBITED");
+								SMSMessage=clsDefaultSettings.PIMA.getClosingSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["TranDate"].ToString()).Replace("~TRAMT",dr["Dr_Amt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE","").Replace("~CRDB","DEBITED");
 							}
 							if(dr["Phone1"].ToString().Length==10)
 							{
@@ -481,7 +488,7 @@ namespace QuickSMS
 								cmd.Parameters.AddWithValue("@RecGUID",dr["RecGUID"].ToString());
 								cmd.Parameters.AddWithValue("@Rno",dr["Rno"].ToString());
 								cmd.ExecuteNonQuery();
-								cmd=new System.Data.OleDb.OleDbCommand("UPDATE TranMast SET SMSSENTYN='Y' WHERE RNO=?" ,cnSQL);
+								cmd=new System.Data.OleDb.OleDbCommand("UPDATE TranMast SET SMSSENTYN='Y' WHERE RNO=? AND M_TYPE='PIMA'" ,cnSQL);
 								cmd.Parameters.AddWithValue("@Rno",dr["Rno"]);
 								cmd.ExecuteNonQuery();
 							}
@@ -500,7 +507,7 @@ namespace QuickSMS
 						{
 							dr = dr_loopVariable;
 							
-							SMSMessage=clsDefaultSettings.PIMA.getNewSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["OP_DT"].ToString()).Replace("~TRAMT",dr["MonthlyAmt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("HH:mm tt"));
+							SMSMessage=clsDefaultSettings.PIMA.getNewSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["OP_DT"].ToString()).Replace("~TRAMT",dr["MonthlyAmt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("hh:mm tt"));
 
 							if(dr["Phone1"].ToString().Length==10)
 							{

@@ -88,10 +88,10 @@ namespace QuickSMS
                     for (int j = 0; j < line.Length; j++)
                     {
                         str = line[j];
-                        if (str.StartsWith("+CMGR:"))
+                        // The PDU is the line after the +CMGR header. A header that ends the
+                        // reply has no PDU yet, and nothing is decoded.
+                        if (str.StartsWith("+CMGR:") && j + 1 < line.Length)
                         {
-                            // The PDU is the line after the +CMGR header, so the header must not
-                            // be the last line of the reply.
                             RcvdPDU = line[j + 1];
                             PDUdecoder D = new PDUdecoder();
                             msg = D.GetPDU(RcvdPDU);

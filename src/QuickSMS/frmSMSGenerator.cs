@@ -76,7 +76,7 @@ namespace QuickSMS
                             .Replace("~TRDATE", RRecord["OP_DT"].ToString())
                             .Replace("~TRAMT", RRecord["Total"].ToString())
                             .Replace("~TODAY", System.DateTime.Today.ToString("dd/MM/yyyy"))
-                            .Replace("~NOW", System.DateTime.Now.ToString("HH:mm tt"))
+                            .Replace("~NOW", System.DateTime.Now.ToString("hh:mm tt"))
                             .Replace("~BALANCE", RRecord["Total"].ToString())
                             .Replace("~CRDB", "CREDITED");
             }
@@ -98,7 +98,7 @@ namespace QuickSMS
                             .Replace("~ACNO", RRecord["Num"].ToString())
                             .Replace("~TRDATE", RRecord["OP_DT"].ToString())
                             .Replace("~TODAY", System.DateTime.Today.ToString("dd/MM/yyyy"))
-                            .Replace("~NOW", System.DateTime.Now.ToString("HH:mm tt"))
+                            .Replace("~NOW", System.DateTime.Now.ToString("hh:mm tt"))
                             .Replace("~CRDB", "CREDITED");
             }
         }
@@ -117,7 +117,7 @@ namespace QuickSMS
                             .Replace("~ACNO", RRecord["Num"].ToString())
                             .Replace("~TRDATE", RRecord["OP_DT"].ToString())
                             .Replace("~TODAY", System.DateTime.Today.ToString("dd/MM/yyyy"))
-                            .Replace("~NOW", System.DateTime.Now.ToString("HH:mm tt"))
+                            .Replace("~NOW", System.DateTime.Now.ToString("hh:mm tt"))
                             .Replace("~CRDB", "CREDITED");
             }
         }
@@ -139,7 +139,7 @@ namespace QuickSMS
                             .Replace("~TRDATE", RRecord["Matu_Date"].ToString())
                             .Replace("~TRAMT", RRecord["FD_Amt"].ToString())
                             .Replace("~TODAY", System.DateTime.Today.ToString("dd/MM/yyyy"))
-                            .Replace("~NOW", System.DateTime.Now.ToString("HH:mm tt"))
+                            .Replace("~NOW", System.DateTime.Now.ToString("hh:mm tt"))
                             .Replace("~BALANCE", RRecord["Matu_Amt"].ToString())
                             .Replace("~CRDB", "CREDITED");
             }

@@ -54,14 +54,14 @@ namespace QuickSMS
                                 // Replace is ordinal and case-sensitive, so template tokens must
                                 // be upper case exactly as written here. ~TRDATE uses the column's
                                 // default ToString, which for a date value includes the time.
-                                // "HH:mm tt" pairs a 24-hour clock with the AM/PM designator, e.g.
-                                // 14:30 PM. "/" and ":" in these formats print the current
+                                // "hh:mm tt" pairs a 12-hour clock with the AM/PM designator, e.g.
+                                // 02:30 PM. "/" and ":" in these formats print the current
                                 // culture's separators.
-                                SMSMessage = clsDefaultSettings.MEMB.getShareSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["TranDate"].ToString()).Replace("~TRAMT", drs["Cr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE", drs["Balance"].ToString()).Replace("~CRDB", "CREDITED");
+                                SMSMessage = clsDefaultSettings.MEMB.getShareSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["TranDate"].ToString()).Replace("~TRAMT", drs["Cr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE", drs["Balance"].ToString()).Replace("~CRDB", "CREDITED");
                             }
                             if (Convert.ToDouble(drs["Dr_Amt"].ToString()) > 0)
                             {
-                                SMSMessage = clsDefaultSettings.MEMB.getShareSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["TranDate"].ToString()).Replace("~TRAMT", drs["Dr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE", drs["Balance"].ToString()).Replace("~CRDB", "DEBITED");
+                                SMSMessage = clsDefaultSettings.MEMB.getShareSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["TranDate"].ToString()).Replace("~TRAMT", drs["Dr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE", drs["Balance"].ToString()).Replace("~CRDB", "DEBITED");
                             }
                             // Only phone numbers of exactly 10 characters get a text. Other rows
                             // are neither queued nor marked, so they are read again on every run.
@@ -88,9 +88,9 @@ namespace QuickSMS
                                 // and is queued again on the next run. Both connections must
                                 // already be open, because ExecuteNonQuery does not open them.
                                 sqlCmdA.ExecuteNonQuery();
-                                // This marks every TRANMAST row carrying this RNO, not only the
-                                // row just read.
-                                sqlCmdA = new OleDbCommand("UPDATE TRANMAST SET SMSSENTYN='Y' WHERE RNO=?", cnSQL);
+                                // This marks the MEMB rows carrying this RNO, so another module's
+                                // posting under the same RNO keeps its own text.
+                                sqlCmdA = new OleDbCommand("UPDATE TRANMAST SET SMSSENTYN='Y' WHERE RNO=? AND M_TYPE='MEMB'", cnSQL);
                                 sqlCmdA.Parameters.AddWithValue("?", drs["Rno"]);
                                 sqlCmdA.ExecuteNonQuery();
                             }
@@ -112,11 +112,11 @@ namespace QuickSMS
                             SMSMessage = "";
                             if (Convert.ToDouble(drs["Cr_Amt"].ToString()) > 0)
                             {
-                                SMSMessage = clsDefaultSettings.MEMB.getTransactionSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["TranDate"].ToString()).Replace("~TRAMT", drs["Cr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE", drs["Balance"].ToString()).Replace("~CRDB", "CREDITED");
+                                SMSMessage = clsDefaultSettings.MEMB.getTransactionSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["TranDate"].ToString()).Replace("~TRAMT", drs["Cr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE", drs["Balance"].ToString()).Replace("~CRDB", "CREDITED");
                             }
                             if (Convert.ToDouble(drs["Dr_Amt"].ToString()) > 0)
                             {
-                                SMSMessage = clsDefaultSettings.MEMB.getTransactionSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["TranDate"].ToString()).Replace("~TRAMT", drs["Dr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE", drs["Balance"].ToString()).Replace("~CRDB", "DEBITED");
+                                SMSMessage = clsDefaultSettings.MEMB.getTransactionSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["TranDate"].ToString()).Replace("~TRAMT", drs["Dr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE", drs["Balance"].ToString()).Replace("~CRDB", "DEBITED");
                             }
                             if (drs["Phone1"].ToString().Length == 10)
                             {
@@ -129,7 +129,7 @@ namespace QuickSMS
                                 sqlCmdA.Parameters.AddWithValue("?", drs["RecGUID"].ToString());
                                 sqlCmdA.Parameters.AddWithValue("?", drs["Rno"]);
                                 sqlCmdA.ExecuteNonQuery();
-                                sqlCmdA = new OleDbCommand("UPDATE TRANMAST SET SMSSENTYN='Y' WHERE RNO=?", cnSQL);
+                                sqlCmdA = new OleDbCommand("UPDATE TRANMAST SET SMSSENTYN='Y' WHERE RNO=? AND M_TYPE='NIDH'", cnSQL);
                                 sqlCmdA.Parameters.AddWithValue("?", drs["Rno"]);
                                 sqlCmdA.ExecuteNonQuery();
                             }
@@ -149,14 +149,15 @@ namespace QuickSMS
                         foreach (DataRow drsCnt in dt.Rows)
                         {
                             drs = (DataRow)drsCnt;
+                            SMSMessage = "";
                             if (Convert.ToDouble(drs["Cr_Amt"].ToString()) > 0)
                             {
                                 // ~BALANCE is blanked in closing texts.
-                                SMSMessage = clsDefaultSettings.MEMB.getClosingSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["TranDate"].ToString()).Replace("~TRAMT", drs["Cr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE", "").Replace("~CRDB", "CREDITED");
+                                SMSMessage = clsDefaultSettings.MEMB.getClosingSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["TranDate"].ToString()).Replace("~TRAMT", drs["Cr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE", "").Replace("~CRDB", "CREDITED");
                             }
                             if (Convert.ToDouble(drs["Dr_Amt"].ToString()) > 0)
                             {
-                                SMSMessage = clsDefaultSettings.MEMB.getClosingSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["TranDate"].ToString()).Replace("~TRAMT", drs["Dr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE", "").Replace("~CRDB", "DEBITED");
+                                SMSMessage = clsDefaultSettings.MEMB.getClosingSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["TranDate"].ToString()).Replace("~TRAMT", drs["Dr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE", "").Replace("~CRDB", "DEBITED");
                             }
                             if (drs["Phone1"].ToString().Length == 10)
                             {
@@ -168,7 +169,7 @@ namespace QuickSMS
                                 sqlCmdA.Parameters.AddWithValue("?", drs["Phone1"].ToString());
                                 sqlCmdA.Parameters.AddWithValue("?", DateTime.Today.ToString("dd-MMM-yyyy"));
                                 sqlCmdA.ExecuteNonQuery();
-                                sqlCmdA = new OleDbCommand("UPDATE TranMast SET SMSSENTYN='Y' WHERE RNO=?", cnSQL);
+                                sqlCmdA = new OleDbCommand("UPDATE TranMast SET SMSSENTYN='Y' WHERE RNO=? AND M_TYPE='MEMB'", cnSQL);
                                 sqlCmdA.Parameters.AddWithValue("?", drs["Rno"]);
                                 sqlCmdA.ExecuteNonQuery();
                             }
@@ -187,7 +188,7 @@ namespace QuickSMS
                         foreach (DataRow drsCnt in dt.Rows)
                         {
                             drs = (DataRow)drsCnt;
-                            SMSMessage = clsDefaultSettings.MEMB.getNewSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["OP_DT"].ToString()).Replace("~TRAMT", "").Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt"));
+                            SMSMessage = clsDefaultSettings.MEMB.getNewSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["OP_DT"].ToString()).Replace("~TRAMT", "").Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt"));
                             if (drs["Phone1"].ToString().Length == 10)
                             {
                                 SMSMessage = SMSMessage + clsDefaultSettings.General.getSocietyPreFix;
@@ -249,11 +250,11 @@ namespace QuickSMS
                             SMSMessage = "";
                             if (Convert.ToDouble(drs["Cr_Amt"].ToString()) > 0)
                             {
-                                SMSMessage = clsDefaultSettings.LOAN.getInstalmentsSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["TranDate"].ToString()).Replace("~TRAMT", drs["Cr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE", drs["Balance"].ToString()).Replace("~CRDB", "CREDITED");
+                                SMSMessage = clsDefaultSettings.LOAN.getInstalmentsSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["TranDate"].ToString()).Replace("~TRAMT", drs["Cr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE", drs["Balance"].ToString()).Replace("~CRDB", "CREDITED");
                             }
                             if (Convert.ToDouble(drs["Dr_Amt"].ToString()) > 0)
                             {
-                                SMSMessage = clsDefaultSettings.LOAN.getInstalmentsSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["TranDate"].ToString()).Replace("~TRAMT", drs["Dr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE", drs["Balance"].ToString()).Replace("~CRDB", "DEBITED");
+                                SMSMessage = clsDefaultSettings.LOAN.getInstalmentsSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["TranDate"].ToString()).Replace("~TRAMT", drs["Dr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE", drs["Balance"].ToString()).Replace("~CRDB", "DEBITED");
                             }
                             if (drs["Phone1"].ToString().Length == 10)
                             {
@@ -266,7 +267,7 @@ namespace QuickSMS
                                 sqlCmdA.Parameters.AddWithValue("?", drs["RecGUID"].ToString());
                                 sqlCmdA.Parameters.AddWithValue("?", drs["Rno"]);
                                 sqlCmdA.ExecuteNonQuery();
-                                sqlCmdA = new OleDbCommand("UPDATE TRANMAST SET SMSSENTYN='Y' WHERE RNO=?", cnSQL);
+                                sqlCmdA = new OleDbCommand("UPDATE TRANMAST SET SMSSENTYN='Y' WHERE RNO=? AND M_TYPE='LOAN'", cnSQL);
                                 sqlCmdA.Parameters.AddWithValue("?", drs["Rno"]);
                                 sqlCmdA.ExecuteNonQuery();
                             }
@@ -287,13 +288,14 @@ namespace QuickSMS
                         foreach (DataRow drsCnt in dt.Rows)
                         {
                             drs = (DataRow)drsCnt;
+                            SMSMessage = "";
                             if (Convert.ToDouble(drs["Cr_Amt"].ToString()) > 0)
                             {
-                                SMSMessage = clsDefaultSettings.LOAN.getClosingSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["TranDate"].ToString()).Replace("~TRAMT", drs["Cr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE", "").Replace("~CRDB", "CREDITED");
+                                SMSMessage = clsDefaultSettings.LOAN.getClosingSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["TranDate"].ToString()).Replace("~TRAMT", drs["Cr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE", "").Replace("~CRDB", "CREDITED");
                             }
                             if (Convert.ToDouble(drs["Dr_Amt"].ToString()) > 0)
                             {
-                                SMSMessage = clsDefaultSettings.LOAN.getClosingSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["TranDate"].ToString()).Replace("~TRAMT", drs["Dr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE", "").Replace("~CRDB", "DEBITED");
+                                SMSMessage = clsDefaultSettings.LOAN.getClosingSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["TranDate"].ToString()).Replace("~TRAMT", drs["Dr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE", "").Replace("~CRDB", "DEBITED");
                             }
                             if (drs["Phone1"].ToString().Length == 10)
                             {
@@ -306,7 +308,7 @@ namespace QuickSMS
                                 sqlCmdA.Parameters.AddWithValue("?", drs["RecGUID"].ToString());
                                 sqlCmdA.Parameters.AddWithValue("?", drs["Rno"]);
                                 sqlCmdA.ExecuteNonQuery();
-                                sqlCmdA = new OleDbCommand("UPDATE TranMast SET SMSSENTYN='Y' WHERE RNO=?", cnSQL);
+                                sqlCmdA = new OleDbCommand("UPDATE TranMast SET SMSSENTYN='Y' WHERE RNO=? AND M_TYPE='LOAN'", cnSQL);
                                 sqlCmdA.Parameters.AddWithValue("?", drs["Rno"]);
                                 sqlCmdA.ExecuteNonQuery();
                             }
@@ -325,7 +327,7 @@ namespace QuickSMS
                         foreach (DataRow drsCnt in dt.Rows)
                         {
                             drs = (DataRow)drsCnt;
-                            SMSMessage = clsDefaultSettings.LOAN.getNewSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["SecDate"].ToString()).Replace("~TRAMT", drs["LoanAmt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt"));
+                            SMSMessage = clsDefaultSettings.LOAN.getNewSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["SecDate"].ToString()).Replace("~TRAMT", drs["LoanAmt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt"));
                             if (drs["Phone1"].ToString().Length == 10)
                             {
                                 SMSMessage = SMSMessage + clsDefaultSettings.General.getSocietyPreFix;
@@ -381,11 +383,11 @@ namespace QuickSMS
                             SMSMessage = "";
                             if (Convert.ToDouble(drs["Cr_Amt"].ToString()) > 0)
                             {
-                                SMSMessage = clsDefaultSettings.CSAV.getTransactionSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["TranDate"].ToString()).Replace("~TRAMT", drs["Cr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE", drs["Balance"].ToString()).Replace("~CRDB", "CREDITED"); ;
+                                SMSMessage = clsDefaultSettings.CSAV.getTransactionSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["TranDate"].ToString()).Replace("~TRAMT", drs["Cr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE", drs["Balance"].ToString()).Replace("~CRDB", "CREDITED"); ;
                             }
                             if (Convert.ToDouble(drs["Dr_Amt"].ToString()) > 0)
                             {
-                                SMSMessage = clsDefaultSettings.CSAV.getTransactionSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["TranDate"].ToString()).Replace("~TRAMT", drs["Dr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE", drs["Balance"].ToString()).Replace("~CRDB", "DEBITED"); ;
+                                SMSMessage = clsDefaultSettings.CSAV.getTransactionSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["TranDate"].ToString()).Replace("~TRAMT", drs["Dr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE", drs["Balance"].ToString()).Replace("~CRDB", "DEBITED"); ;
                             }
                             if (drs["Phone1"].ToString().Length == 10)
                             {
@@ -398,7 +400,7 @@ namespace QuickSMS
                                 sqlCmdA.Parameters.AddWithValue("?", drs["RecGUID"].ToString());
                                 sqlCmdA.Parameters.AddWithValue("?", drs["Rno"]);
                                 sqlCmdA.ExecuteNonQuery();
-                                sqlCmdA = new OleDbCommand("UPDATE TRANMAST SET SMSSENTYN='Y' WHERE RNO=?", cnSQL);
+                                sqlCmdA = new OleDbCommand("UPDATE TRANMAST SET SMSSENTYN='Y' WHERE RNO=? AND M_TYPE='CSAV'", cnSQL);
                                 sqlCmdA.Parameters.AddWithValue("?", drs["Rno"]);
                                 sqlCmdA.ExecuteNonQuery();
                             }
@@ -418,13 +420,14 @@ namespace QuickSMS
                         foreach (DataRow drsCnt in dt.Rows)
                         {
                             drs = (DataRow)drsCnt;
+                            SMSMessage = "";
                             if (Convert.ToDouble(drs["Cr_Amt"].ToString()) > 0)
                             {
-                                SMSMessage = clsDefaultSettings.CSAV.getClosingSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["TranDate"].ToString()).Replace("~TRAMT", drs["Cr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~CRDB", "CREDITED"); ;
+                                SMSMessage = clsDefaultSettings.CSAV.getClosingSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["TranDate"].ToString()).Replace("~TRAMT", drs["Cr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE", "").Replace("~CRDB", "CREDITED"); ;
                             }
                             if (Convert.ToDouble(drs["Dr_Amt"].ToString()) > 0)
                             {
-                                SMSMessage = clsDefaultSettings.CSAV.getClosingSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["TranDate"].ToString()).Replace("~TRAMT", drs["Dr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~CRDB", "DEBITED"); ;
+                                SMSMessage = clsDefaultSettings.CSAV.getClosingSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["TranDate"].ToString()).Replace("~TRAMT", drs["Dr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE", "").Replace("~CRDB", "DEBITED"); ;
                             }
                             if (drs["Phone1"].ToString().Length == 10)
                             {
@@ -437,7 +440,7 @@ namespace QuickSMS
                                 sqlCmdA.Parameters.AddWithValue("?", drs["RecGUID"].ToString());
                                 sqlCmdA.Parameters.AddWithValue("?", drs["Rno"]);
                                 sqlCmdA.ExecuteNonQuery();
-                                sqlCmdA = new OleDbCommand("UPDATE TranMast SET SMSSENTYN='Y' WHERE RNO=?", cnSQL);
+                                sqlCmdA = new OleDbCommand("UPDATE TranMast SET SMSSENTYN='Y' WHERE RNO=? AND M_TYPE='CSAV'", cnSQL);
                                 sqlCmdA.Parameters.AddWithValue("?", drs["Rno"]);
                                 sqlCmdA.ExecuteNonQuery();
                             }
@@ -456,7 +459,7 @@ namespace QuickSMS
                         foreach (DataRow drsCnt in dt.Rows)
                         {
                             drs = (DataRow)drsCnt;
-                            SMSMessage = clsDefaultSettings.CSAV.getNewSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["OP_DT"].ToString()).Replace("~TRAMT", drs["MonthlyAmt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~CRDB", "CREDITED"); ;
+                            SMSMessage = clsDefaultSettings.CSAV.getNewSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["OP_DT"].ToString()).Replace("~TRAMT", drs["MonthlyAmt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~CRDB", "CREDITED"); ;
                             if (drs["Phone1"].ToString().Length == 10)
                             {
                                 SMSMessage = SMSMessage + clsDefaultSettings.General.getSocietyPreFix;

@@ -35,9 +35,9 @@ namespace QuickSMS
                             // into this one.
                             SMSMessage = "";
                             if (Convert.ToDouble(drTemp["Cr_Amt"].ToString()) > 0)
-                            { SMSMessage = clsDefaultSettings.SAVE.getTransactionSMSString.Replace("~ACNO", drTemp["ACNO"].ToString()).Replace("~TRDATE", drTemp["TranDate"].ToString()).Replace("~TRAMT", drTemp["Cr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE", drTemp["Balance"].ToString()).Replace("~CRDB", "CREDITED"); }
+                            { SMSMessage = clsDefaultSettings.SAVE.getTransactionSMSString.Replace("~ACNO", drTemp["ACNO"].ToString()).Replace("~TRDATE", drTemp["TranDate"].ToString()).Replace("~TRAMT", drTemp["Cr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE", drTemp["Balance"].ToString()).Replace("~CRDB", "CREDITED"); }
                             if (Convert.ToDouble(drTemp["Dr_Amt"].ToString()) > 0)
-                            { SMSMessage = clsDefaultSettings.SAVE.getTransactionSMSString.Replace("~ACNO", drTemp["ACNO"].ToString()).Replace("~TRDATE", drTemp["TranDate"].ToString()).Replace("~TRAMT", drTemp["Dr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE", drTemp["Balance"].ToString()).Replace("~CRDB", "DEBITED"); }
+                            { SMSMessage = clsDefaultSettings.SAVE.getTransactionSMSString.Replace("~ACNO", drTemp["ACNO"].ToString()).Replace("~TRDATE", drTemp["TranDate"].ToString()).Replace("~TRAMT", drTemp["Dr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE", drTemp["Balance"].ToString()).Replace("~CRDB", "DEBITED"); }
                             // Only a phone value of exactly 10 characters is queued and flagged.
                             // Any other row stays unflagged, and every pass selects it and
                             // rebuilds its text again.
@@ -60,9 +60,9 @@ namespace QuickSMS
                                 // and queues a second message. The reverse order would lose the
                                 // message instead.
                                 cmdAccess.ExecuteNonQuery();
-                                // The update filters on RNO alone, so every TRANMAST row with this
-                                // RNO is flagged, whatever its M_TYPE.
-                                OleDbCommand cmd = new OleDbCommand("UPDATE TRANMAST SET SMSSENTYN='Y' WHERE RNO=?", cnSQL);
+                                // The update filters on RNO and M_TYPE, so a posting of another
+                                // module under the same RNO is left for its own section.
+                                OleDbCommand cmd = new OleDbCommand("UPDATE TRANMAST SET SMSSENTYN='Y' WHERE RNO=? AND M_TYPE='SAVE'", cnSQL);
                                 cmd.Parameters.AddWithValue("@Rno", drTemp["Rno"]);
                                 cmd.ExecuteNonQuery();
                             }
@@ -72,21 +72,22 @@ namespace QuickSMS
                 if (clsDefaultSettings.SAVE.getClosing == "YES")
                 {
                     DataTable dtTran = new DataTable();
-                    // Only SCLO postings with TranType CL count as closings. The ~BALANCE token is
-                    // not filled in this section, so it stays in the text as written.
+                    // Only SCLO postings with TranType CL count as closings. ~BALANCE is blanked,
+                    // as in the other closing texts.
                     OleDbDataAdapter daTran = new OleDbDataAdapter("SELECT T.RECGUID,T.ACNO,S.Name,T.TRANDATE,T.CR_AMT,T.DR_AMT,T.RNO,S.PHONE1 FROM TranMast T inner join SaveMast S ON T.AcNo=S.SNO WHERE T.RptMod='SCLO' AND T.M_Type='SAVE' AND T.TranType='CL' AND ISNULL(T.SMSSENTYN, 'N')='N'", cnSQL);
                     daTran.Fill(dtTran);
                     if (dtTran.Rows.Count > 0)
                     {
                         foreach (DataRow drTemp in dtTran.Rows)
                         {
+                            SMSMessage = "";
                             // Here the credit check comes second, so a closing row with both
                             // amounts above zero is sent as CREDITED. This is the reverse of the
                             // transaction section.
                             if (Convert.ToDouble(drTemp["Dr_Amt"].ToString()) > 0)
-                            { SMSMessage = clsDefaultSettings.SAVE.getClosingSMSString.Replace("~ACNO", drTemp["ACNO"].ToString()).Replace("~TRDATE", drTemp["TranDate"].ToString()).Replace("~TRAMT", drTemp["Dr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~CRDB", "DEBITED"); }
+                            { SMSMessage = clsDefaultSettings.SAVE.getClosingSMSString.Replace("~ACNO", drTemp["ACNO"].ToString()).Replace("~TRDATE", drTemp["TranDate"].ToString()).Replace("~TRAMT", drTemp["Dr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE", "").Replace("~CRDB", "DEBITED"); }
                             if (Convert.ToDouble(drTemp["Cr_Amt"].ToString()) > 0)
-                            { SMSMessage = clsDefaultSettings.SAVE.getClosingSMSString.Replace("~ACNO", drTemp["ACNO"].ToString()).Replace("~TRDATE", drTemp["TranDate"].ToString()).Replace("~TRAMT", drTemp["Cr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~CRDB", "CREDITED"); }
+                            { SMSMessage = clsDefaultSettings.SAVE.getClosingSMSString.Replace("~ACNO", drTemp["ACNO"].ToString()).Replace("~TRDATE", drTemp["TranDate"].ToString()).Replace("~TRAMT", drTemp["Cr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE", "").Replace("~CRDB", "CREDITED"); }
                             if (drTemp["Phone1"].ToString().Length == 10)
                             {
                                 SMSMessage += clsDefaultSettings.General.getSocietyPreFix;
@@ -96,7 +97,7 @@ namespace QuickSMS
                                 cmdAccess.Parameters.AddWithValue("@RecGUID", drTemp["RecGUID"].ToString());
                                 cmdAccess.Parameters.AddWithValue("@Rno", drTemp["Rno"]);
                                 cmdAccess.ExecuteNonQuery();
-                                OleDbCommand cmd = new OleDbCommand("UPDATE TranMast SET SMSSENTYN='Y' WHERE RNO=?", cnSQL);
+                                OleDbCommand cmd = new OleDbCommand("UPDATE TranMast SET SMSSENTYN='Y' WHERE RNO=? AND M_TYPE='SAVE'", cnSQL);
                                 cmd.Parameters.AddWithValue("@Rno", drTemp["Rno"]);
                                 cmd.ExecuteNonQuery();
                             }
@@ -114,7 +115,7 @@ namespace QuickSMS
                         {
                             // New-account text has no amount: ~TRAMT becomes an empty string and
                             // ~CRDB is always CREDITED.
-                            SMSMessage = clsDefaultSettings.SAVE.getNewSMSString.Replace("~ACNO", drTemp["ACNO"].ToString()).Replace("~TRDATE", drTemp["OP_DT"].ToString()).Replace("~TRAMT", "").Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~CRDB", "CREDITED");
+                            SMSMessage = clsDefaultSettings.SAVE.getNewSMSString.Replace("~ACNO", drTemp["ACNO"].ToString()).Replace("~TRDATE", drTemp["OP_DT"].ToString()).Replace("~TRAMT", "").Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~CRDB", "CREDITED");
                             if (drTemp["Phone1"].ToString().Length == 10)
                             {
                                 SMSMessage += clsDefaultSettings.General.getSocietyPreFix;
@@ -168,12 +169,13 @@ namespace QuickSMS
                     {
                         foreach (DataRow drTemp in dtTran.Rows)
                         {
+                            SMSMessage = "";
                             // As in the savings transaction section, the debit text wins when both
                             // amounts are above zero.
                             if (Convert.ToDouble(drTemp["Cr_Amt"].ToString()) > 0)
-                            { SMSMessage = clsDefaultSettings.FIXD.getClosingSMSString.Replace("~ACNO", drTemp["ACNO"].ToString()).Replace("~TRDATE", drTemp["TranDate"].ToString()).Replace("~TRAMT", drTemp["Cr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~CRDB", "CREDITED"); }
+                            { SMSMessage = clsDefaultSettings.FIXD.getClosingSMSString.Replace("~ACNO", drTemp["ACNO"].ToString()).Replace("~TRDATE", drTemp["TranDate"].ToString()).Replace("~TRAMT", drTemp["Cr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE", "").Replace("~CRDB", "CREDITED"); }
                             if (Convert.ToDouble(drTemp["Dr_Amt"].ToString()) > 0)
-                            { SMSMessage = clsDefaultSettings.FIXD.getClosingSMSString.Replace("~ACNO", drTemp["ACNO"].ToString()).Replace("~TRDATE", drTemp["TranDate"].ToString()).Replace("~TRAMT", drTemp["Dr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~CRDB", "DEBITED"); }
+                            { SMSMessage = clsDefaultSettings.FIXD.getClosingSMSString.Replace("~ACNO", drTemp["ACNO"].ToString()).Replace("~TRDATE", drTemp["TranDate"].ToString()).Replace("~TRAMT", drTemp["Dr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE", "").Replace("~CRDB", "DEBITED"); }
                             if (drTemp["Phone1"].ToString().Length == 10)
                             {
                                 SMSMessage += clsDefaultSettings.General.getSocietyPreFix;
@@ -183,7 +185,7 @@ namespace QuickSMS
                                 cmdAccess.Parameters.AddWithValue("@RecGUID", drTemp["RecGUID"].ToString());
                                 cmdAccess.Parameters.AddWithValue("@Rno", drTemp["Rno"]);
                                 cmdAccess.ExecuteNonQuery();
-                                OleDbCommand cmd = new OleDbCommand("UPDATE TranMast SET SMSSENTYN='Y' WHERE RNO=?", cnSQL);
+                                OleDbCommand cmd = new OleDbCommand("UPDATE TranMast SET SMSSENTYN='Y' WHERE RNO=? AND M_TYPE='FIXD'", cnSQL);
                                 cmd.Parameters.AddWithValue("@Rno", drTemp["Rno"]);
                                 cmd.ExecuteNonQuery();
                             }
@@ -200,7 +202,7 @@ namespace QuickSMS
                         foreach (DataRow drTemp in dtTran.Rows)
                         {
                             // ~MATU_DATE and ~MATU_AMT are filled only in this template.
-                            SMSMessage = clsDefaultSettings.FIXD.getNewSMSString.Replace("~ACNO", drTemp["ACNO"].ToString()).Replace("~TRDATE", drTemp["FD_DATE"].ToString()).Replace("~TRAMT", drTemp["FD_AMT"].ToString()).Replace("~MATU_DATE", drTemp["MATU_DATE"].ToString()).Replace("~MATU_AMT", drTemp["MATU_AMT"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~CRDB", "CREDITED");
+                            SMSMessage = clsDefaultSettings.FIXD.getNewSMSString.Replace("~ACNO", drTemp["ACNO"].ToString()).Replace("~TRDATE", drTemp["FD_DATE"].ToString()).Replace("~TRAMT", drTemp["FD_AMT"].ToString()).Replace("~MATU_DATE", drTemp["MATU_DATE"].ToString()).Replace("~MATU_AMT", drTemp["MATU_AMT"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~CRDB", "CREDITED");
                             if (drTemp["Phone1"].ToString().Length == 10)
                             {
                                 SMSMessage += clsDefaultSettings.General.getSocietyPreFix;
@@ -250,9 +252,9 @@ namespace QuickSMS
                         {
                             SMSMessage = "";
                             if (Convert.ToDouble(drTemp["Cr_Amt"].ToString()) > 0)
-                            { SMSMessage = clsDefaultSettings.OMSV.getTransactionSMSString.Replace("~ACNO", drTemp["ACNO"].ToString()).Replace("~TRDATE", drTemp["TranDate"].ToString()).Replace("~TRAMT", drTemp["Cr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE", drTemp["Balance"].ToString()).Replace("~CRDB", "CREDITED"); }
+                            { SMSMessage = clsDefaultSettings.OMSV.getTransactionSMSString.Replace("~ACNO", drTemp["ACNO"].ToString()).Replace("~TRDATE", drTemp["TranDate"].ToString()).Replace("~TRAMT", drTemp["Cr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE", drTemp["Balance"].ToString()).Replace("~CRDB", "CREDITED"); }
                             if (Convert.ToDouble(drTemp["Dr_Amt"].ToString()) > 0)
-                            { SMSMessage = clsDefaultSettings.OMSV.getTransactionSMSString.Replace("~ACNO", drTemp["ACNO"].ToString()).Replace("~TRDATE", drTemp["TranDate"].ToString()).Replace("~TRAMT", drTemp["Dr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE", drTemp["Balance"].ToString()).Replace("~CRDB", "DEBITED"); }
+                            { SMSMessage = clsDefaultSettings.OMSV.getTransactionSMSString.Replace("~ACNO", drTemp["ACNO"].ToString()).Replace("~TRDATE", drTemp["TranDate"].ToString()).Replace("~TRAMT", drTemp["Dr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE", drTemp["Balance"].ToString()).Replace("~CRDB", "DEBITED"); }
                             if (drTemp["Phone1"].ToString().Length == 10)
                             {
                                 SMSMessage += clsDefaultSettings.General.getSocietyPreFix;
@@ -262,7 +264,7 @@ namespace QuickSMS
                                 cmdAccess.Parameters.AddWithValue("@RecGUID", drTemp["RecGUID"].ToString());
                                 cmdAccess.Parameters.AddWithValue("@Rno", drTemp["Rno"]);
                                 cmdAccess.ExecuteNonQuery();
-                                OleDbCommand cmd = new OleDbCommand("UPDATE TRANMAST SET SMSSENTYN='Y' WHERE RNO=?", cnSQL);
+                                OleDbCommand cmd = new OleDbCommand("UPDATE TRANMAST SET SMSSENTYN='Y' WHERE RNO=? AND M_TYPE='OMSV'", cnSQL);
                                 cmd.Parameters.AddWithValue("@Rno", drTemp["Rno"]);
                                 cmd.ExecuteNonQuery();
                             }
@@ -278,12 +280,13 @@ namespace QuickSMS
                     {
                         foreach (DataRow drTemp in dtTran.Rows)
                         {
+                            SMSMessage = "";
                             // The debit text wins when both amounts are above zero, as in
                             // collectFIXD closings.
                             if (Convert.ToDouble(drTemp["Cr_Amt"].ToString()) > 0)
-                            { SMSMessage = clsDefaultSettings.OMSV.getClosingSMSString.Replace("~ACNO", drTemp["ACNO"].ToString()).Replace("~TRDATE", drTemp["TranDate"].ToString()).Replace("~TRAMT", drTemp["Cr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~CRDB", "CREDITED"); }
+                            { SMSMessage = clsDefaultSettings.OMSV.getClosingSMSString.Replace("~ACNO", drTemp["ACNO"].ToString()).Replace("~TRDATE", drTemp["TranDate"].ToString()).Replace("~TRAMT", drTemp["Cr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE", "").Replace("~CRDB", "CREDITED"); }
                             if (Convert.ToDouble(drTemp["Dr_Amt"].ToString()) > 0)
-                            { SMSMessage = clsDefaultSettings.OMSV.getClosingSMSString.Replace("~ACNO", drTemp["ACNO"].ToString()).Replace("~TRDATE", drTemp["TranDate"].ToString()).Replace("~TRAMT", drTemp["Dr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~CRDB", "DEBITED"); }
+                            { SMSMessage = clsDefaultSettings.OMSV.getClosingSMSString.Replace("~ACNO", drTemp["ACNO"].ToString()).Replace("~TRDATE", drTemp["TranDate"].ToString()).Replace("~TRAMT", drTemp["Dr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE", "").Replace("~CRDB", "DEBITED"); }
                             if (drTemp["Phone1"].ToString().Length == 10)
                             {
                                 SMSMessage += clsDefaultSettings.General.getSocietyPreFix;
@@ -293,7 +296,7 @@ namespace QuickSMS
                                 cmdAccess.Parameters.AddWithValue("@RecGUID", drTemp["RecGUID"].ToString());
                                 cmdAccess.Parameters.AddWithValue("@Rno", drTemp["Rno"]);
                                 cmdAccess.ExecuteNonQuery();
-                                OleDbCommand cmd = new OleDbCommand("UPDATE TranMast SET SMSSENTYN='Y' WHERE RNO=?", cnSQL);
+                                OleDbCommand cmd = new OleDbCommand("UPDATE TranMast SET SMSSENTYN='Y' WHERE RNO=? AND M_TYPE='OMSV'", cnSQL);
                                 cmd.Parameters.AddWithValue("@Rno", drTemp["Rno"]);
                                 cmd.ExecuteNonQuery();
                             }
@@ -309,7 +312,7 @@ namespace QuickSMS
                     {
                         foreach (DataRow drTemp in dtTran.Rows)
                         {
-                            SMSMessage = clsDefaultSettings.OMSV.getNewSMSString.Replace("~ACNO", drTemp["ACNO"].ToString()).Replace("~TRDATE", drTemp["OP_DT"].ToString()).Replace("~TRAMT", "").Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~CRDB", "CREDITED");
+                            SMSMessage = clsDefaultSettings.OMSV.getNewSMSString.Replace("~ACNO", drTemp["ACNO"].ToString()).Replace("~TRDATE", drTemp["OP_DT"].ToString()).Replace("~TRAMT", "").Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~CRDB", "CREDITED");
                             if (drTemp["Phone1"].ToString().Length == 10)
                             {
                                 SMSMessage += clsDefaultSettings.General.getSocietyPreFix;

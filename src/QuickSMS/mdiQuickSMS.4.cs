@@ -44,14 +44,14 @@ namespace QuickSMS
                             // society prefix is queued.
                             if (Convert.ToDouble(dr["Cr_Amt"].ToString()) > 0)
                             {
-                                // ~NOW uses "HH:mm tt", a 24-hour time followed by the AM/PM
-                                // designator, for example "14:05 PM". ~TRDATE uses the current
+                                // ~NOW uses "hh:mm tt", a 12-hour time followed by the AM/PM
+                                // designator, for example "02:05 PM". ~TRDATE uses the current
                                 // culture's default DateTime text.
-                                SMSMessage = clsDefaultSettings.DSAV.getTransactionSMSString.Replace("~ACNO", dr["ACNO"].ToString()).Replace("~TRDATE", dr["TranDate"].ToString()).Replace("~TRAMT", dr["Cr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE", dr["Balance"].ToString()).Replace("~CRDB", "CREDITED");
+                                SMSMessage = clsDefaultSettings.DSAV.getTransactionSMSString.Replace("~ACNO", dr["ACNO"].ToString()).Replace("~TRDATE", dr["TranDate"].ToString()).Replace("~TRAMT", dr["Cr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE", dr["Balance"].ToString()).Replace("~CRDB", "CREDITED");
                             }
                             if (Convert.ToDouble(dr["Dr_Amt"].ToString()) > 0)
                             {
-                                SMSMessage = clsDefaultSettings.DSAV.getTransactionSMSString.Replace("~ACNO", dr["ACNO"].ToString()).Replace("~TRDATE", dr["TranDate"].ToString()).Replace("~TRAMT", dr["Dr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE", dr["Balance"].ToString()).Replace("~CRDB", "DEBITED");
+                                SMSMessage = clsDefaultSettings.DSAV.getTransactionSMSString.Replace("~ACNO", dr["ACNO"].ToString()).Replace("~TRDATE", dr["TranDate"].ToString()).Replace("~TRAMT", dr["Dr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE", dr["Balance"].ToString()).Replace("~CRDB", "DEBITED");
                             }
                             // A phone must be exactly 10 characters. Any other row is skipped
                             // without being flagged, so it comes back on every pass.
@@ -68,7 +68,7 @@ namespace QuickSMS
                                 CMDInsertSMSHistory.Parameters.AddWithValue("@RecGUID", dr["RecGUID"].ToString());
                                 CMDInsertSMSHistory.Parameters.AddWithValue("@Rno", dr["Rno"]);
                                 CMDInsertSMSHistory.ExecuteNonQuery();
-                                CMDInsertSMSHistory = new OleDbCommand("UPDATE TRANMAST SET SMSSENTYN='Y' WHERE RNO=?", cnSQL);
+                                CMDInsertSMSHistory = new OleDbCommand("UPDATE TRANMAST SET SMSSENTYN='Y' WHERE RNO=? AND M_TYPE='DSAV'", cnSQL);
                                 CMDInsertSMSHistory.Parameters.AddWithValue("@Rno", dr["Rno"]);
                                 CMDInsertSMSHistory.ExecuteNonQuery();
                             }
@@ -85,16 +85,17 @@ namespace QuickSMS
                     {
                         foreach (DataRow dr in dtCLDSAV.Rows)
                         {
+                            SMSMessage = "";
                             // Credit is checked after debit, so a row with both amounts positive
                             // gets the credit text.
                             if (Convert.ToDouble(dr["Dr_Amt"].ToString()) > 0)
                             {
                                 // Closing notices leave ~BALANCE blank.
-                                SMSMessage = clsDefaultSettings.DSAV.getClosingSMSString.Replace("~ACNO", dr["ACNO"].ToString()).Replace("~TRDATE", dr["TranDate"].ToString()).Replace("~TRAMT", dr["Dr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE", "").Replace("~CRDB", "DEBITED");
+                                SMSMessage = clsDefaultSettings.DSAV.getClosingSMSString.Replace("~ACNO", dr["ACNO"].ToString()).Replace("~TRDATE", dr["TranDate"].ToString()).Replace("~TRAMT", dr["Dr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE", "").Replace("~CRDB", "DEBITED");
                             }
                             if (Convert.ToDouble(dr["Cr_Amt"].ToString()) > 0)
                             {
-                                SMSMessage = clsDefaultSettings.DSAV.getClosingSMSString.Replace("~ACNO", dr["ACNO"].ToString()).Replace("~TRDATE", dr["TranDate"].ToString()).Replace("~TRAMT", dr["Cr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE", "").Replace("~CRDB", "CREDITED");
+                                SMSMessage = clsDefaultSettings.DSAV.getClosingSMSString.Replace("~ACNO", dr["ACNO"].ToString()).Replace("~TRDATE", dr["TranDate"].ToString()).Replace("~TRAMT", dr["Cr_Amt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE", "").Replace("~CRDB", "CREDITED");
                             }
                             if (dr["Phone1"].ToString().Length == 10)
                             {
@@ -105,7 +106,7 @@ namespace QuickSMS
                                 CMDInsertSMSHistory.Parameters.AddWithValue("@RecGUID", dr["RecGUID"].ToString());
                                 CMDInsertSMSHistory.Parameters.AddWithValue("@Rno", dr["Rno"]);
                                 CMDInsertSMSHistory.ExecuteNonQuery();
-                                CMDInsertSMSHistory = new OleDbCommand("UPDATE TranMast SET SMSSENTYN='Y' WHERE RNO=?", cnSQL);
+                                CMDInsertSMSHistory = new OleDbCommand("UPDATE TranMast SET SMSSENTYN='Y' WHERE RNO=? AND M_TYPE='DSAV'", cnSQL);
                                 CMDInsertSMSHistory.Parameters.AddWithValue("@Rno", dr["Rno"]);
                                 CMDInsertSMSHistory.ExecuteNonQuery();
                             }
@@ -125,7 +126,7 @@ namespace QuickSMS
                         {
                             // ~TRAMT and ~BALANCE are blank for a new account, and ~TRDATE is
                             // filled from the opening date.
-                            SMSMessage = clsDefaultSettings.DSAV.getNewSMSString.Replace("~ACNO", dr["ACNO"].ToString()).Replace("~TRDATE", dr["OP_DT"].ToString()).Replace("~TRAMT", "").Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("HH:mm tt")).Replace("~BALANCE", "").Replace("~CRDB", "DEBITED");
+                            SMSMessage = clsDefaultSettings.DSAV.getNewSMSString.Replace("~ACNO", dr["ACNO"].ToString()).Replace("~TRDATE", dr["OP_DT"].ToString()).Replace("~TRAMT", "").Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~BALANCE", "").Replace("~CRDB", "DEBITED");
                             if (dr["Phone1"].ToString().Length == 10)
                             {
                                 SMSMessage += clsDefaultSettings.General.getSocietyPreFix;
@@ -162,10 +163,9 @@ namespace QuickSMS
         private void collectADMIN()
         {
             DataTable dtADMIN = new DataTable();
-            // Only rows whose SMSSENTYN is exactly the empty string qualify. A NULL never equals
-            // '' in SQL, so NULL rows are never picked up here. Dr_Amt must be at or above the
-            // positive LIMITAMT of the account named in Cr_Ac.
-            OleDbDataAdapter odaADMIN = new OleDbDataAdapter("SELECT TRANMAST.* FROM TRANMAST WHERE (TRANMAST.Cr_Ac IN (SELECT ACC_MAST.Name FROM ACC_MAST WHERE ISNULL(ACC_MAST.LIMITAMT,0)>0 AND TRANMAST.Dr_Amt>=(SELECT Acc_Mast.LIMITAMT WHERE Acc_Mast.Name=TRANMAST.Cr_Ac) AND SMSSENTYN=''))", cnSQL);
+            // Rows whose SMSSENTYN is NULL or the empty string qualify. Dr_Amt must be at or
+            // above the positive LIMITAMT of the account named in Cr_Ac.
+            OleDbDataAdapter odaADMIN = new OleDbDataAdapter("SELECT TRANMAST.* FROM TRANMAST WHERE (TRANMAST.Cr_Ac IN (SELECT ACC_MAST.Name FROM ACC_MAST WHERE ISNULL(ACC_MAST.LIMITAMT,0)>0 AND TRANMAST.Dr_Amt>=(SELECT Acc_Mast.LIMITAMT WHERE Acc_Mast.Name=TRANMAST.Cr_Ac) AND ISNULL(SMSSENTYN,'')=''))", cnSQL);
             odaADMIN.Fill(dtADMIN);
             if (dtADMIN.Rows.Count > 0)
             {
@@ -514,7 +514,7 @@ namespace QuickSMS
             // The lower bound is the first day of the current month. It is built by parsing "01/"
             // plus today's "MMM/yyyy" and reformatting it. Month names come from the current
             // culture.
-            Series1.DataSource = clsCon.getDataTable("SELECT format(SMSSentDate,'dd-MMM') as SMSSentDate,Count(SMSSentDate) AS Nos FROM SMSHistory WHERE SMSSentDate>=#" +Convert.ToDateTime("01/"+ DateTime.Now.Date.ToString("MMM/yyyy")).ToString("dd/MMM/yyyy") + "# AND SMSSendDate<=#" + DateTime.Today.Date.ToString("dd/MMM/yyyy") + "# GROUP BY SMSSentDate ORDER BY SMSSentDate");
+            Series1.DataSource = clsCon.getDataTable("SELECT format(SMSSentDate,'dd-MMM') as SMSSentDate,Count(SMSSentDate) AS Nos FROM SMSHistory WHERE SMSSentDate>=#" +Convert.ToDateTime("01/"+ DateTime.Now.Date.ToString("MMM/yyyy")).ToString("dd/MMM/yyyy") + "# AND SMSSentDate<=#" + DateTime.Today.Date.ToString("dd/MMM/yyyy") + "# GROUP BY SMSSentDate ORDER BY SMSSentDate");
             Series1.ValueDataMembers.AddRange(new string[] { "Nos" });
             // Clearing first stops repeated calls from stacking extra series on the chart.
             chartControl1.Series.Clear();
