@@ -41,9 +41,17 @@ namespace QuickSMS.Tests
                 view.FocusedRowHandle = 1;
                 view.FocusedRowHandle = 0;
                 Assert.Equal("SBI", Priv.Get<TextEdit>(form, "txtBankName").Text);
+                // A bank picked from the grid is renamed, not added again.
+                Priv.Get<TextEdit>(form, "txtBankName").Text = "STATE BANK";
+                Priv.Click(form, "btnSave");
+                Assert.Equal(new object[] { "STATE BANK", "HDFC" }, new[] { view.GetRowCellValue(0, "BANK"), view.GetRowCellValue(1, "BANK") });
+                view.FocusedRowHandle = 0;
                 Priv.Click(form, "btnRemove");
             });
             Assert.Equal("2|HDFC", Db.Rows(Db.BaseMent, "SELECT ID||'|'||NAME FROM BANKMAST").Single());
+            // Once the list is empty, Remove has nothing to act on.
+            Ui.Run(() => { Priv.Click(form, "btnRemove"); Priv.Click(form, "btnRemove"); });
+            Assert.Equal(0L, Db.Scalar(Db.BaseMent, "SELECT COUNT(*) FROM BANKMAST"));
             Ui.Close(form);
         }
 
@@ -62,6 +70,11 @@ namespace QuickSMS.Tests
                 Assert.Equal("1", Priv.Get<TextEdit>(form, "txtBookNo").Text);
                 Priv.Call(form, "txtNoOfChq_Validating", form, new System.ComponentModel.CancelEventArgs());
                 Assert.Equal("Kindly enter No Of Cheques First!", shown.Last());
+                // Without its cheque numbers the book is not saved.
+                shown.Clear();
+                Priv.Click(form, "btnSave");
+                Assert.Equal("Kindly enter No Of Cheques First!", shown.Single());
+                Assert.Equal(0L, Db.Scalar(Db.BaseMent, "SELECT COUNT(*) FROM CHQBOOKMAST"));
                 Priv.Get<TextEdit>(form, "txtFromNo").Text = "101";
                 Priv.Get<TextEdit>(form, "txtNoOfChq").Text = "5";
                 Priv.Call(form, "txtNoOfChq_Validating", form, new System.ComponentModel.CancelEventArgs());
@@ -127,6 +140,7 @@ namespace QuickSMS.Tests
                 });
                 Priv.Get<GridView>(form, "gvChqMast").FocusedRowHandle = 1;
                 Priv.Click(form, "btnModify");
+                Assert.Equal("RAMESH KALE", Priv.Get<GridView>(form, "gvChqMast").GetRowCellValue(1, "PAIDTO"));
             });
             Assert.Equal("RAMESH KALE|1500.0", Db.Rows(Db.BaseMent, "SELECT PAIDTO||'|'||DR_AMT FROM CHQTRAN WHERE ID=2").Single());
             Ui.Run(() =>
@@ -136,6 +150,16 @@ namespace QuickSMS.Tests
             });
             Assert.Equal("0", Db.Scalar(Db.BaseMent, "SELECT PAIDID FROM CHQBOOKTRAN WHERE CHQNO='102'").ToString());
             Assert.Equal(1L, Db.Scalar(Db.BaseMent, "SELECT COUNT(*) FROM CHQTRAN"));
+            // With no entries left, the buttons that act on the focused entry do nothing.
+            Ui.Run(() =>
+            {
+                Priv.Get<GridView>(form, "gvChqMast").FocusedRowHandle = 0;
+                Priv.Click(form, "btnDelete");
+                Priv.Click(form, "btnDelete");
+                Priv.Click(form, "btnModify");
+                Priv.Click(form, "btnPrint");
+            });
+            Assert.Equal(0L, Db.Scalar(Db.BaseMent, "SELECT COUNT(*) FROM CHQTRAN"));
             Ui.Close(form);
         }
 

@@ -29,12 +29,17 @@ namespace QuickSMS.Tests
                 Assert.Equal("10", Priv.Get<TextEdit>(form, "txtCode").Text);
                 Priv.Get<TextEdit>(form, "txtCatName").Text = "FRIENDS";
                 Priv.Click(form, "btnSave");
+                // The next one is saved without Add, under the name of a system category.
+                Priv.Get<TextEdit>(form, "txtCatName").Text = "MEMBER";
+                Priv.Click(form, "btnSave");
                 var view = Priv.Get<GridView>(form, "gvCategoryName");
                 Assert.Equal("FRIENDS", view.GetRowCellValue(0, "Category"));
-                Assert.Equal(1, view.RowCount);
+                Assert.Equal(2, view.RowCount);
             });
-            Assert.Equal("10|FRIENDS|N", Db.Rows(Db.BaseMent, "SELECT CODE||'|'||CATANAME||'|'||SYSTEMCATA FROM CATAMAST WHERE CODE=10").Single());
-            Ui.Run(() => Priv.Click(form, "btnRemove"));
+            Assert.Equal(new[] { "10|FRIENDS|N", "11|MEMBER|N" }, Db.Rows(Db.BaseMent, "SELECT CODE||'|'||CATANAME||'|'||SYSTEMCATA FROM CATAMAST WHERE CODE>=10 ORDER BY CODE"));
+            Ui.Run(() => { Priv.Get<GridView>(form, "gvCategoryName").FocusedRowHandle = 1; Priv.Click(form, "btnRemove"); });
+            Assert.Equal("3|Y", Db.Rows(Db.BaseMent, "SELECT CODE||'|'||SYSTEMCATA FROM CATAMAST WHERE CATANAME='MEMBER'").Single());
+            Ui.Run(() => { Priv.Get<GridView>(form, "gvCategoryName").FocusedRowHandle = 0; Priv.Click(form, "btnRemove"); });
             Assert.Equal(0L, Db.Scalar(Db.BaseMent, "SELECT COUNT(*) FROM CATAMAST WHERE CODE=10"));
             Ui.Close(form);
         }
@@ -169,9 +174,13 @@ namespace QuickSMS.Tests
                 // The Device Manager link hands over to the desktop's opener (the stand-in lists the ports).
                 Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine(Db.Folder, "../../../stubs/gateway")) + ":" + Environment.GetEnvironmentVariable("PATH"));
                 Priv.Call(form, "lblDevmgmt_Click", form, EventArgs.Empty);
+                Priv.Get<ComboBox>(form, "cboPorts").Text = "/dev/ttyUSB0";
                 Priv.Call(form, "frmPortSetting_KeyUp", form, new KeyEventArgs(Keys.Enter));
                 Assert.False(form.Visible);
             });
+            // The chosen port is the one the next send opens.
+            Assert.Equal("/dev/ttyUSB0", Db.Scalar(Db.BaseMent, "SELECT SettingValue FROM SETTING WHERE SettingName='PORT'"));
+            Assert.Equal("/dev/ttyUSB0", clsDefaultSettings.General.getPORT);
         }
     }
 }

@@ -543,15 +543,23 @@ namespace QuickSMS {
 
         private void btnOk_Click(object sender, EventArgs e)
         {
+            // The chosen port becomes the PORT setting, which the next send opens.
+            if (cboPorts.Text != "")
+            {
+                OleDbCommand cmd = new OleDbCommand("UPDATE SETTING SET SettingValue=? WHERE SettingName='PORT'", clsConnection.clsConnectionStatic.con);
+                cmd.Parameters.AddWithValue("?", cboPorts.Text);
+                cmd.ExecuteNonQuery();
+                clsDefaultSettings.General.getPORT = cboPorts.Text;
+            }
             this.Close();
         }
 
         private void frmPortSetting_KeyUp(object sender, KeyEventArgs e)
         {
-            // KeyPreview is true, so Enter closes the form even while the port list has focus.
+            // KeyPreview is true, so Enter takes the chosen port even while the port list has focus.
             if (e.KeyCode == Keys.Enter)
             {
-                this.Close();
+                btnOk_Click(sender, e);
             }
         }
 

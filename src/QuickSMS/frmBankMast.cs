@@ -61,9 +61,16 @@ namespace QuickSMS {
                 this.clsCon.MsgInfo("Please enter a valid numeric ID", "SellaZo");
                 return;
             }
-            // Always inserts, never updates: saving a row picked from the grid tries to add its ID
-            // a second time.
-            this.clsCon.ExecuteQuery("INSERT INTO BANKMAST (ID,NAME) VALUES (" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",'" + this.txtBankName.Text.Replace("'", "''") + "')");
+            // A bank picked from the grid keeps its ID and takes the new name; an ID not yet in
+            // the table is inserted.
+            using (System.Data.OleDb.OleDbConnection con = this.clsCon.getcon()) {
+                System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand("UPDATE BANKMAST SET NAME=? WHERE ID=?", con);
+                cmd.Parameters.AddWithValue("?", this.txtBankName.Text);
+                cmd.Parameters.AddWithValue("?", id);
+                if (cmd.ExecuteNonQuery() == 0) {
+                    this.clsCon.ExecuteQuery("INSERT INTO BANKMAST (ID,NAME) VALUES (" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",'" + this.txtBankName.Text.Replace("'", "''") + "')");
+                }
+            }
             this.clsCon.MsgInfo("Bank Saved", "SellaZo");
             this.refreshActive();
             this.txtBankName.Text = null;
@@ -76,10 +83,15 @@ namespace QuickSMS {
         }
 
         private void btnRemove_Click(object sender, EventArgs e) {
-            if (this.clsCon.MsgQuestion("Do you want to delete this Bank", "Quick SMS", MessageBoxButtons.YesNo) == DialogResult.Yes) {
-                // Deletes by name, not ID, so every row sharing the focused bank name is removed;
-                // doubled quotes keep names with apostrophes inside the string literal.
-                this.clsCon.ExecuteQuery("delete from BANKMAST where NAME = '" + this.gvBankName.GetFocusedRowCellValue("BANK").ToString().Replace("'", "''") + "'");
+            // With no bank focused there is nothing to remove.
+            object bankID = this.gvBankName.GetFocusedRowCellValue("ID");
+            if (bankID != null && this.clsCon.MsgQuestion("Do you want to delete this Bank", "Quick SMS", MessageBoxButtons.YesNo) == DialogResult.Yes) {
+                // Deletes the focused bank by its ID, so another bank of the same name stays.
+                using (System.Data.OleDb.OleDbConnection con = this.clsCon.getcon()) {
+                    System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand("delete from BANKMAST where ID = ?", con);
+                    cmd.Parameters.AddWithValue("?", bankID);
+                    cmd.ExecuteNonQuery();
+                }
                 this.clsCon.MsgInfo("Bank Removed!", "Quick SMS");
                 this.refreshActive();
             }

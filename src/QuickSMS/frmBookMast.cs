@@ -83,7 +83,14 @@ namespace QuickSMS
         {
             // The master row is written before any cheque rows, and txtUptoNo is only filled when
             // txtNoOfChq is validated. FROMNO and UPTONO are stored as quoted text, while the loop
-            // below converts them to numbers.
+            // below takes them as numbers; without both numbers nothing is saved.
+            int fromNo, uptoNo;
+            if (!int.TryParse(txtFromNo.Text, out fromNo) || !int.TryParse(txtUptoNo.Text, out uptoNo))
+            {
+                clsCon.MsgWarning("Kindly enter No Of Cheques First!", "Quick SMS");
+                txtFromNo.Focus();
+                return;
+            }
             clsCon.ExecuteQuery("INSERT INTO CHQBOOKMAST (ID,BANKID,BOOKNO,BOOKDATE,FROMNO,UPTONO) VALUES (" + sqlNumber(txtID.Text) + "," + sqlNumber(cboBankID.Text) + "," + sqlNumber(txtBookNo.Text) +"," + "#" +  dtpBookDate.DateTime.Date.ToString("dd/MMM/yyyy") + "#, '" + sqlText(txtFromNo.Text) + "','" + sqlText(txtUptoNo.Text) + "')");
             double ID;
 
@@ -92,9 +99,8 @@ namespace QuickSMS
             ID = getMaxChqBookTranID();
 
             // One ChqBookTran row per cheque, inclusive of both ends: FromNo 101 and UptoNo 150
-            // give 50 rows, numbered 101 to 150. Empty or non-numeric text throws here, after the
-            // master row is already saved.
-            for (int i= Convert.ToInt32(txtFromNo.Text);i <= Convert.ToInt32(txtUptoNo.Text);i++)
+            // give 50 rows, numbered 101 to 150.
+            for (int i= fromNo;i <= uptoNo;i++)
             {
                 clsCon.ExecuteQuery("Insert Into ChqBookTran (ID,ChqBookMastID,ChqNo) Values (" + ID + "," + sqlNumber(txtID.Text) + "," + i + ")", clsConnection.clsConnectionStatic.con);
 
@@ -190,7 +196,7 @@ namespace QuickSMS
             }
             catch (Exception ex)
             {
-                if(ex.Message == "Input string was not in a correct format.")
+                if(ex is FormatException)
                 {
                     clsCon.MsgWarning("Kindly enter No Of Cheques First!", "Quick SMS");
                     txtFromNo.Focus();

@@ -43,6 +43,8 @@ namespace QuickSMS
         {
             try
             {
+                // Each save takes the next free code, whether or not Add was pressed first.
+                txtCode.Text = getMaxCODE().ToString();
                 // Single quotes are doubled so the text fits inside a SQL string literal.
                 clsCon.ExecuteQuery("insert into CATAMAST (CODE,CATANAME) values ('" + txtCode.Text.Replace("'", "''") + "','" + txtCatName.Text.Replace("'", "''") + "')");
                 // The grid is rebound to a fresh query by refreshActive, so this row only affects
@@ -51,7 +53,6 @@ namespace QuickSMS
                 clsCon.MsgInfo("Category Saved", "Northwind");
                 refreshActive();
 
-                // The code box is not cleared here. The next Add computes a new one.
                 txtCatName.Text = "";
 
             }
@@ -99,9 +100,10 @@ namespace QuickSMS
             {
                 if (clsCon.MsgQuestion("Do you want to delete this Category", "Quick SMS", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    // This deletes by name, so every row sharing that name is removed. If no row
-                    // is focused, the call throws and the catch reports it.
-                    clsCon.ExecuteQuery("delete from CATAMAST where CATANAME = '" + gvCategoryName.GetFocusedRowCellValue("Category").ToString().Replace("'", "''") + "'");
+                    // This deletes by name among the listed rows (M_Type null), so a system
+                    // category of the same name stays. If no row is focused, the call throws and
+                    // the catch reports it.
+                    clsCon.ExecuteQuery("delete from CATAMAST where M_Type IS NULL AND CATANAME = '" + gvCategoryName.GetFocusedRowCellValue("Category").ToString().Replace("'", "''") + "'");
                     clsCon.MsgInfo("Category Removed!", "Northwind");
                     refreshActive();
                 }

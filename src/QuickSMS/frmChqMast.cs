@@ -78,19 +78,21 @@ namespace QuickSMS
 
         private void btnModify_Click(object sender, EventArgs e)
         {
+            // With no entry focused there is nothing to modify.
+            if (gvChqMast.GetFocusedRowCellValue("ID") == null) return;
             frmChqTran frm = new frmChqTran();
-            // The edit form opens on this entry's ID; the grid is not reloaded afterwards, so
-            // changes show only after another refresh.
+            // The edit form opens on this entry's ID, and the grid is reloaded afterwards so the
+            // changes show.
             frm.ChqTanID =Convert.ToInt32(gvChqMast.GetFocusedRowCellValue("ID").ToString());
             frm.ShowDialog();
+            refreshGrid();
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (clsCon.MsgQuestion("Are you sure you want to Delete this Entry!", "Quick SMS", MessageBoxButtons.YesNo) == DialogResult.Yes)
+            // Uses the focused grid row; with no row focused there is nothing to delete.
+            if (gvChqMast.GetFocusedRowCellValue("ID") != null && clsCon.MsgQuestion("Are you sure you want to Delete this Entry!", "Quick SMS", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                // Uses the focused grid row; with no row focused the cell value is null and
-                // ToString throws.
                 int entryId = Convert.ToInt32(gvChqMast.GetFocusedRowCellValue("ID").ToString());
                 clsCon.ExecuteQuery("DELETE FROM CHQTRAN WHERE ID = " + entryId);
                 // Frees the cheque-book leaf that pointed at the deleted entry by setting its
@@ -120,9 +122,9 @@ namespace QuickSMS
 
         private void btnPrint_Click(object sender, EventArgs e)
         {
-            // Only entries with a zero credit amount are printed as cheques; a credit entry does
-            // nothing when Print is pressed.
-            if (Convert.ToDouble(gvChqMast.GetFocusedRowCellValue("CR_AMT").ToString()) == 0)
+            // Only entries with a zero credit amount are printed as cheques; a credit entry, or
+            // no entry at all, does nothing when Print is pressed.
+            if (gvChqMast.GetFocusedRowCellValue("CR_AMT") != null && Convert.ToDouble(gvChqMast.GetFocusedRowCellValue("CR_AMT").ToString()) == 0)
             {
                 try
                 {                    

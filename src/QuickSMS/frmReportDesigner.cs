@@ -50,8 +50,9 @@ namespace QuickSMS
         private void btnDesigner_Click(object sender, EventArgs e)
         {
            
-            // Reads REPORTNAME from the focused row, so an empty grid yields a null cell and this
-            // line throws. The same rptModify is reloaded on every click.
+            // Reads REPORTNAME from the focused row; an empty grid has none, and nothing opens.
+            // The same rptModify is reloaded on every click.
+            if (gvReports.GetRowCellValue(gvReports.FocusedRowHandle, "REPORTNAME") == null) return;
             rptModify.LoadLayoutFromXml(clsCommonFunctions.clsCommonFunctions.LoadXtraReport(gvReports.GetRowCellValue(gvReports.FocusedRowHandle, "REPORTNAME").ToString()));
             // The address book is bound after the layout loads, so the designer previews against
             // it.

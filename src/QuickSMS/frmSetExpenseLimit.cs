@@ -34,13 +34,14 @@ namespace QuickSMS
                 catch (Exception msg)
                 {
                     // Only this exact provider message triggers adding the column; any other
-                    // error, or different wording, ends the loop with the grid left unloaded and
-                    // no message shown.
+                    // error, or different wording, is shown and ends the loop with the grid left
+                    // unloaded.
                     if (msg.Message == "Invalid column name 'LIMITAMT'.")
                     {
                         clsCon.ExecuteQuery("ALTER TABLE ACC_MAST ADD LIMITAMT FLOAT", cnSQL);
                         continue;
                     }
+                    clsCon.MsgError(msg.Message, msg.Source);
                 }
                 break;
             }

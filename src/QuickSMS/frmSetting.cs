@@ -82,65 +82,72 @@ namespace QuickSMS
                 OleDbCommand cmd = new OleDbCommand();
 
                 cmd.Connection = oCon;
-                cmd.CommandText = "delete from Setting";
-                cmd.ExecuteNonQuery();
+                // All settings are replaced in one transaction, so a failed insert leaves the old
+                // ones in place, and the connection is closed whatever happens.
+                cmd.Transaction = oCon.BeginTransaction();
+                try
+                {
+                    cmd.CommandText = "delete from Setting";
+                    cmd.ExecuteNonQuery();
 
-                cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('PORT',?)";
-                executeWithValue(cmd, txtPortNo.Text);
-                cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('MESSAGECENTRE',?)";
-                executeWithValue(cmd, txtMessageCentreNo.Text);
-                cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('SQLCONNECTION',?)";
-                executeWithValue(cmd, txtCntString.Text);
-                cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('REFRESHSEND',?)";
-                executeWithValue(cmd, txtSMSTimer.Text);
-                cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('REFRESHCOLLECT',?)";
-                executeWithValue(cmd, txtDataTimer.Text);
-                cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('REFRESHCOLLECTOTHER',?)";
-                executeWithValue(cmd, txtThirdPartyTimer.Text);
-                cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('PREFIXSOCIETY',?)";
-                executeWithValue(cmd, txtSignature.Text);
-                cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('SMSSENDTHROUGH',?)";
-                executeWithValue(cmd, cboSMSSendThrough.Text);
-                cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('API',?)";
-                executeWithValue(cmd, txtAPIAddress.Text);
-                cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('MAXSMSPERDAY',?)";
-                executeWithValue(cmd, txtMaxSMSperDay.Text);
+                    cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('PORT',?)";
+                    executeWithValue(cmd, txtPortNo.Text);
+                    cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('MESSAGECENTRE',?)";
+                    executeWithValue(cmd, txtMessageCentreNo.Text);
+                    cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('SQLCONNECTION',?)";
+                    executeWithValue(cmd, txtCntString.Text);
+                    cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('REFRESHSEND',?)";
+                    executeWithValue(cmd, txtSMSTimer.Text);
+                    cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('REFRESHCOLLECT',?)";
+                    executeWithValue(cmd, txtDataTimer.Text);
+                    cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('REFRESHCOLLECTOTHER',?)";
+                    executeWithValue(cmd, txtThirdPartyTimer.Text);
+                    cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('PREFIXSOCIETY',?)";
+                    executeWithValue(cmd, txtSignature.Text);
+                    cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('SMSSENDTHROUGH',?)";
+                    executeWithValue(cmd, cboSMSSendThrough.Text);
+                    cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('API',?)";
+                    executeWithValue(cmd, txtAPIAddress.Text);
+                    cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('MAXSMSPERDAY',?)";
+                    executeWithValue(cmd, txtMaxSMSperDay.Text);
 
-                cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('ADMINNAME1',?)";
-                executeWithValue(cmd, txtAdminName1.Text);
-                cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('ADMINPHONE1',?)";
-                executeWithValue(cmd, txtAdminPhone1.Text);
-                cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('ADMINNAME2',?)";
-                executeWithValue(cmd, txtAdminName2.Text);
-                cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('ADMINPHONE2',?)";
-                executeWithValue(cmd, txtAdminPhone2.Text);
-                cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('ADMINNAME3',?)";
-                executeWithValue(cmd, txtAdminName3.Text);
-                cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('ADMINPHONE3',?)";
-                executeWithValue(cmd, txtAdminPhone3.Text);
-                cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('ADMINNAME4',?)";
-                executeWithValue(cmd, txtAdminName4.Text);
-                cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('ADMINPHONE4',?)";
-                executeWithValue(cmd, txtAdminPhone4.Text);
-                cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('SMSFORDAYOPEN',?)";
-                executeWithValue(cmd, cboSMSforDayOpen.Text);
-                cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('SMSFORDAYCLOSE',?)";
-                executeWithValue(cmd, cboSMSforDayClose.Text);
-                cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('ADMINPASSWORD',?)";
-                executeWithValue(cmd, txtAdminPassword.Text);
-                cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('MAXWITHDRAWALLIMIT',?)";
-                executeWithValue(cmd, txtMaxWithdrawalLimit.Text);
-                cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('MESSAGELOG',?)";
-                executeWithValue(cmd, cboMessageLog.Text);
-                cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('CREATEGROUP',?)";
-                executeWithValue(cmd, cboCreateGroup.Text);
-                cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('MODIFYGENERALSETTING',?)";
-                executeWithValue(cmd, cboModifyGeneralSetting.Text);
-
-                
-
-                cmd.Dispose();
-                oCon.Dispose();
+                    cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('ADMINNAME1',?)";
+                    executeWithValue(cmd, txtAdminName1.Text);
+                    cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('ADMINPHONE1',?)";
+                    executeWithValue(cmd, txtAdminPhone1.Text);
+                    cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('ADMINNAME2',?)";
+                    executeWithValue(cmd, txtAdminName2.Text);
+                    cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('ADMINPHONE2',?)";
+                    executeWithValue(cmd, txtAdminPhone2.Text);
+                    cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('ADMINNAME3',?)";
+                    executeWithValue(cmd, txtAdminName3.Text);
+                    cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('ADMINPHONE3',?)";
+                    executeWithValue(cmd, txtAdminPhone3.Text);
+                    cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('ADMINNAME4',?)";
+                    executeWithValue(cmd, txtAdminName4.Text);
+                    cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('ADMINPHONE4',?)";
+                    executeWithValue(cmd, txtAdminPhone4.Text);
+                    cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('SMSFORDAYOPEN',?)";
+                    executeWithValue(cmd, cboSMSforDayOpen.Text);
+                    cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('SMSFORDAYCLOSE',?)";
+                    executeWithValue(cmd, cboSMSforDayClose.Text);
+                    cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('ADMINPASSWORD',?)";
+                    executeWithValue(cmd, txtAdminPassword.Text);
+                    cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('MAXWITHDRAWALLIMIT',?)";
+                    executeWithValue(cmd, txtMaxWithdrawalLimit.Text);
+                    cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('MESSAGELOG',?)";
+                    executeWithValue(cmd, cboMessageLog.Text);
+                    cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('CREATEGROUP',?)";
+                    executeWithValue(cmd, cboCreateGroup.Text);
+                    cmd.CommandText = "insert into Setting (SettingName,SettingValue) values ('MODIFYGENERALSETTING',?)";
+                    executeWithValue(cmd, cboModifyGeneralSetting.Text);
+                    cmd.Transaction.Commit();
+                }
+                finally
+                {
+                    cmd.Dispose();
+                    oCon.Dispose();
+                }
 
                 clsCon.MsgQuestion("Setting Saved", "Quick SMS", MessageBoxButtons.OK);
                 this.Close();
