@@ -99,6 +99,11 @@ namespace QuickSMS.Tests
                 var view = Priv.Get<GridView>(form, "gvHistory");
                 Assert.Equal(2, view.RowCount);
                 Assert.False(view.Columns["ID"].Visible);
+                // Delete pressed while another control has the focus leaves the list alone.
+                Priv.Get<SimpleButton>(form, "btnClearHistory").Focus();
+                Priv.Call(form, "frmHistory_KeyUp", form, new KeyEventArgs(Keys.Delete));
+                Assert.Equal(2, view.RowCount);
+                Priv.Get<DevExpress.XtraGrid.GridControl>(form, "gcHistory").Controls[0].Focus();
                 Priv.Call(form, "frmHistory_KeyUp", form, new KeyEventArgs(Keys.Delete));
                 Assert.Equal(1, view.RowCount);
                 Assert.Equal("two", view.GetRowCellValue(0, "Message"));
@@ -107,6 +112,12 @@ namespace QuickSMS.Tests
             Ui.Run(() => Priv.Click(form, "btnClearHistory"));
             Assert.Equal("Are you sure you want to Clear SMS History", shown.Last(s => s.StartsWith("Are")));
             Assert.Equal(0L, Db.Scalar(Db.BaseMent, "SELECT COUNT(*) FROM SMSHistory"));
+            // On the empty list the Delete key finds no row to delete.
+            Ui.Run(() =>
+            {
+                Priv.Get<DevExpress.XtraGrid.GridControl>(form, "gcHistory").Controls[0].Focus();
+                Priv.Call(form, "frmHistory_KeyUp", form, new KeyEventArgs(Keys.Delete));
+            });
             Ui.Close(form);
         }
 

@@ -269,10 +269,11 @@ namespace QuickSMS
             hitInfo = gvAddresses.CalcHitInfo(pt);
             if (hitInfo.InColumn && hitInfo.Column.FieldName == "SELECTED")
             {
-                // A header click clears everything only when every row is ticked. Otherwise it
-                // ticks just the 10-digit rows.
-                if (getCheckedCount() == gvAddresses.DataRowCount) UnChekAll();
-                else CheckAll();
+                // A header click ticks the 10-digit rows; when that ticks nothing new, because
+                // they all were ticked already, it clears everything.
+                int ticked = getCheckedCount();
+                CheckAll();
+                if (getCheckedCount() == ticked) UnChekAll();
             }
         }
 

@@ -120,6 +120,7 @@ namespace QuickSMS
                 setup.grpSMSString.Text = this.gvActive.GetFocusedRowCellValue("DESCRIPTION").ToString();
                 setup.grpSMSString.Tag = this.gvActive.GetFocusedRowCellValue("ID").ToString();
                 setup.ShowDialog();
+                setup.Dispose();
             }
             catch (Exception exception)
             {

@@ -178,9 +178,10 @@ namespace QuickSMS
                 this.Close();
             }
 
-            // Deletes the focused row without asking for confirmation. The ID comes from the
-            // hidden ID column.
-            if (e.KeyCode == Keys.Delete)
+            // Deletes the focused row without asking for confirmation, but only while the list
+            // itself has the focus (not the find panel) and a row is focused. The ID comes from
+            // the hidden ID column.
+            if (e.KeyCode == Keys.Delete && gcHistory.Focused && gvHistory.GetFocusedRowCellValue("ID") != null)
             {
                 clsCon.ExecuteQuery("DELETE SMSHistory.ID FROM SMSHistory WHERE (((SMSHistory.ID)=" + gvHistory.GetFocusedRowCellValue("ID").ToString() + "))");
                 refreshActive();

@@ -51,6 +51,8 @@ namespace DevExpress.XtraGrid
         }
 
         public ToolTipController ToolTipController { set { value.Attach(Grid); } }
+        /// <summary>The grid has the keyboard focus when its rows do.</summary>
+        public override bool Focused { get { return Grid.Focused; } }
 
         public void RefreshDataSource() { if (mainView != null) mainView.Bind(dataSource); }
         public void BeginInit() { }
