@@ -297,7 +297,7 @@ namespace clsCommonFunctions
                     // gives null, and the exception lands in the catch below and stops the
                     // remaining rows.
                     GridColumn column = Es_Grid.Columns[row["colName"].ToString()];
-                    if (!row["colDescription"].Equals(""))
+                    if (row["colDescription"].ToString() != "")
                     {
                         column.Caption = row["colDescription"].ToString();
                     }
@@ -446,6 +446,7 @@ namespace clsCommonFunctions
             RegistryKey MyReg = Microsoft.Win32.Registry.CurrentUser;
             MyReg = MyReg.CreateSubKey(AppName);
             MyReg.SetValue(Key, Setting);
+            MyReg.Close();
         }
 
         /// <summary>
@@ -461,15 +462,17 @@ namespace clsCommonFunctions
             // A missing key or a missing value both return an empty string. Stored values are
             // returned through ToString.
             RegistryKey MyReg = Registry.CurrentUser;
-            MyReg = MyReg.OpenSubKey(AppName);
-            
-            if (MyReg == null || MyReg.GetValue(Key) ==null)
+            // The opened key is closed when the value has been read.
+            using (MyReg = MyReg.OpenSubKey(AppName))
             {
-                return "";
-            }
-            else
-            {
-                return MyReg.GetValue(Key).ToString();
+                if (MyReg == null || MyReg.GetValue(Key) ==null)
+                {
+                    return "";
+                }
+                else
+                {
+                    return MyReg.GetValue(Key).ToString();
+                }
             }
         }
 
@@ -584,7 +587,9 @@ namespace clsCommonFunctions
                 }
                 if (Con)
                 {
-                    return Convert.ToDecimal(getValue);
+                    // Only digits and '.' are left, so the point is read as the decimal point
+                    // whatever the machine's culture.
+                    return Convert.ToDecimal(getValue, CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -609,7 +614,9 @@ namespace clsCommonFunctions
             }
             catch (Exception ex)
             {
-                ErrorLog("Error -" + ex.Message);
+                // A log that cannot be written is reported to the trace listeners instead of
+                // logging again, which would fail the same way.
+                System.Diagnostics.Trace.WriteLine("Error -" + ex.Message + " " + sMessage);
             }
             finally
             {

@@ -23,7 +23,7 @@ namespace clsConnection
 
     /// <summary>
     /// Every query helper without a connection argument opens its own new connection through
-    /// getcon. The caller never receives that connection.
+    /// getcon and closes it before returning. The caller never receives that connection.
     /// </summary>
     public class clsConnection
     {
@@ -58,9 +58,12 @@ namespace clsConnection
         {
             clsConnection clsCon = new clsConnection();
             OleDbDataAdapter da = new OleDbDataAdapter();
-            da.SelectCommand = new OleDbCommand(QryString, clsCon.getcon());
             DataSet ds = new DataSet();
-            da.Fill(ds);
+            using (OleDbConnection conn = clsCon.getcon())
+            {
+                da.SelectCommand = new OleDbCommand(QryString, conn);
+                da.Fill(ds);
+            }
             return ds;
         }
         /// <summary>
@@ -80,8 +83,11 @@ namespace clsConnection
         {
             clsConnection clsCon = new clsConnection();
             DataTable tbl = new DataTable();
-            OleDbDataAdapter da = new OleDbDataAdapter(QryString, clsCon.getcon());
-            da.Fill(tbl);
+            using (OleDbConnection conn = clsCon.getcon())
+            {
+                OleDbDataAdapter da = new OleDbDataAdapter(QryString, conn);
+                da.Fill(tbl);
+            }
             return tbl;
         }
         public DataTable getDataTable(string QryString, OleDbConnection con)
@@ -94,8 +100,11 @@ namespace clsConnection
         public void ExecuteQuery(string Qry)
         {
             clsConnection clsCon = new clsConnection();
-            OleDbCommand cmd = new OleDbCommand(Qry, clsCon.getcon());
-            cmd.ExecuteNonQuery();
+            using (OleDbConnection conn = clsCon.getcon())
+            {
+                OleDbCommand cmd = new OleDbCommand(Qry, conn);
+                cmd.ExecuteNonQuery();
+            }
             clsCon = null;
         }
         public void ExecuteQuery(string Qry, OleDbConnection conn)
@@ -106,33 +115,39 @@ namespace clsConnection
         public void ExecuteQuery(string Qry, bool BeginTranCommitTran)
         {
             clsConnection clsCon = new clsConnection();
-            OleDbConnection conn = clsCon.getcon();
-            OleDbCommand cmd;
-            OleDbTransaction trans = conn.BeginTransaction();
-            cmd = new OleDbCommand(Qry, conn);
-            cmd.ExecuteNonQuery();
-            trans.Commit();
+            // Closing the connection rolls back a transaction that a failed statement left open.
+            using (OleDbConnection conn = clsCon.getcon())
+            {
+                OleDbCommand cmd;
+                OleDbTransaction trans = conn.BeginTransaction();
+                cmd = new OleDbCommand(Qry, conn, trans);
+                cmd.ExecuteNonQuery();
+                trans.Commit();
+            }
             clsCon = null;
         }
 
         /// <summary>
-        /// When the query returns no rows, ExecuteScalar gives null and ToString throws. The
-        /// overload below returns an empty string instead.
+        /// When the query returns no rows, ExecuteScalar gives null, which is returned as an
+        /// empty string, as the overload below does.
         /// </summary>
         public String getExecuteQuery(string Qry, OleDbConnection conn)
         {
             OleDbCommand cmd = new OleDbCommand(Qry, conn);
-            return cmd.ExecuteScalar().ToString();
+            return Convert.ToString(cmd.ExecuteScalar());
         }
         public String getExecuteQuery(string Qry)
         {
-            OleDbCommand cmd = new OleDbCommand(Qry, getcon());
             string Code = "";
-            // A non-null result makes the query run twice, once for the check and once for the
-            // value.
-            if (cmd.ExecuteScalar() != null)
+            using (OleDbConnection conn = getcon())
             {
-                Code = cmd.ExecuteScalar().ToString();
+                OleDbCommand cmd = new OleDbCommand(Qry, conn);
+                // A non-null result makes the query run twice, once for the check and once for the
+                // value.
+                if (cmd.ExecuteScalar() != null)
+                {
+                    Code = cmd.ExecuteScalar().ToString();
+                }
             }
             return Code;
         }
@@ -197,20 +212,23 @@ namespace clsConnection
         {
             DateTime dt;
 
-            DateTime today = DateTime.Now;
+            // Every part comes from the same instant, so no part is taken across a midnight or
+            // an hour that passes in between.
+            DateTime now = DateTime.Now;
+            DateTime today = now;
             today = today.Date;
             int year = today.Year;
-            today = DateTime.Now;
+            today = now;
             today = today.Date;
             int month = today.Month;
-            today = DateTime.Now;
+            today = now;
             today = today.Date;
             int day = today.Day;
-            today = DateTime.Now;
+            today = now;
             int hr = today.TimeOfDay.Hours;
-            today = DateTime.Now;
+            today = now;
             int min = today.TimeOfDay.Minutes;
-            today = DateTime.Now;
+            today = now;
             int sec = today.TimeOfDay.Seconds;
 
             dt = new DateTime(year, month, day, hr, min, sec);

@@ -9,8 +9,8 @@ namespace clsConnectionCR
 {
     /// <summary>
     /// OLE DB helpers for the SQL database. The connection string is read from the Setting table at
-    /// runtime. Connections opened by these helpers are not closed here; that is left to the caller
-    /// or the garbage collector.
+    /// runtime. A connection a helper opens for itself is closed before it returns; the one getcon
+    /// returns is left to the caller.
     /// </summary>
     public class clsConnectionCR
     {
@@ -46,9 +46,12 @@ namespace clsConnectionCR
         {
             clsConnectionCR obj = new clsConnectionCR();
             OleDbDataAdapter MyCommand = new OleDbDataAdapter();
-            MyCommand.SelectCommand = new OleDbCommand(QryString, obj.getcon());
             DataSet DS = new DataSet();
-            MyCommand.Fill(DS);
+            using (OleDbConnection conn = obj.getcon())
+            {
+                MyCommand.SelectCommand = new OleDbCommand(QryString, conn);
+                MyCommand.Fill(DS);
+            }
             return DS;
         }
         public DataSet getDataSet(string QryString, OleDbConnection con)
@@ -63,8 +66,11 @@ namespace clsConnectionCR
         {
             clsConnectionCR obj = new clsConnectionCR();
             DataTable Dt = new DataTable();
-            OleDbDataAdapter MyCommand = new OleDbDataAdapter(QryString, obj.getcon());
-            MyCommand.Fill(Dt);
+            using (OleDbConnection conn = obj.getcon())
+            {
+                OleDbDataAdapter MyCommand = new OleDbDataAdapter(QryString, conn);
+                MyCommand.Fill(Dt);
+            }
             return Dt;
         }
         public DataTable getDataTable(string QryString, OleDbConnection con)
@@ -78,20 +84,26 @@ namespace clsConnectionCR
         {
             clsConnectionCR obj = new clsConnectionCR();
             DataTable Dt = new DataTable();
-            OleDbCommand objCmd = new OleDbCommand(QryString, obj.getcon());
-            for (int i = 0; i < Values.Length; i++)
+            using (OleDbConnection conn = obj.getcon())
             {
-                objCmd.Parameters.AddWithValue("@p" + i, Values[i] ?? string.Empty);
+                OleDbCommand objCmd = new OleDbCommand(QryString, conn);
+                for (int i = 0; i < Values.Length; i++)
+                {
+                    objCmd.Parameters.AddWithValue("@p" + i, Values[i] ?? string.Empty);
+                }
+                OleDbDataAdapter MyCommand = new OleDbDataAdapter(objCmd);
+                MyCommand.Fill(Dt);
             }
-            OleDbDataAdapter MyCommand = new OleDbDataAdapter(objCmd);
-            MyCommand.Fill(Dt);
             return Dt;
         }
         public void ExecuteQuery(string Qry)
         {
             clsConnectionCR obj = new clsConnectionCR();
-            OleDbCommand objCmd = new OleDbCommand(Qry, obj.getcon());
-            objCmd.ExecuteNonQuery();
+            using (OleDbConnection conn = obj.getcon())
+            {
+                OleDbCommand objCmd = new OleDbCommand(Qry, conn);
+                objCmd.ExecuteNonQuery();
+            }
             obj = null;
         }
         public void ExecuteQuery(string Qry, OleDbConnection conn)
@@ -101,26 +113,28 @@ namespace clsConnectionCR
         }
         /// <summary>
         /// The command runs inside a transaction that is committed immediately. If ExecuteNonQuery
-        /// throws, Commit is skipped.
+        /// throws, Commit is skipped and closing the connection rolls the transaction back.
         /// </summary>
         public void ExecuteQuery(string Qry, bool BeginTranCommitTran)
         {
             clsConnectionCR obj = new clsConnectionCR();
-            OleDbConnection con = obj.getcon();
-            OleDbCommand objCmd;
-            OleDbTransaction myTransaction = con.BeginTransaction();
-            objCmd = new OleDbCommand(Qry, con);
-            objCmd.ExecuteNonQuery();
-            myTransaction.Commit();
+            using (OleDbConnection con = obj.getcon())
+            {
+                OleDbCommand objCmd;
+                OleDbTransaction myTransaction = con.BeginTransaction();
+                objCmd = new OleDbCommand(Qry, con, myTransaction);
+                objCmd.ExecuteNonQuery();
+                myTransaction.Commit();
+            }
             obj = null;
         }
         /// <summary>
-        /// Throws if the query returns no row, because ExecuteScalar then gives null.
+        /// Returns "" if the query returns no row, because ExecuteScalar then gives null.
         /// </summary>
         public string getExecuteQuery(string Qry, OleDbConnection conn)
         {
             OleDbCommand objCmd = new OleDbCommand(Qry, conn);
-            return objCmd.ExecuteScalar().ToString();
+            return Convert.ToString(objCmd.ExecuteScalar());
         }
         /// <summary>
         /// Returns "" when the query yields no row. The scalar query runs twice, once for the check
@@ -128,11 +142,14 @@ namespace clsConnectionCR
         /// </summary>
         public string getExecuteQuery(string Qry)
         {
-            OleDbCommand objCmd = new OleDbCommand(Qry, getcon());
             String s = "";
-            if (objCmd.ExecuteScalar() != null)
+            using (OleDbConnection conn = getcon())
             {
-                s = objCmd.ExecuteScalar().ToString();
+                OleDbCommand objCmd = new OleDbCommand(Qry, conn);
+                if (objCmd.ExecuteScalar() != null)
+                {
+                    s = objCmd.ExecuteScalar().ToString();
+                }
             }
             return s;
         }
@@ -198,12 +215,14 @@ namespace clsConnectionCR
         public string getDateTime()
         {
             DateTime DT = new DateTime();
-            int Yr = DateTime.Now.Date.Year;
-            int Mon = DateTime.Now.Date.Month;
-            int Dt = DateTime.Now.Date.Day;
-            int Hr = DateTime.Now.TimeOfDay.Hours;
-            int Min = DateTime.Now.TimeOfDay.Minutes;
-            int Sec = DateTime.Now.TimeOfDay.Seconds;
+            // Every part comes from the same instant.
+            DateTime Now = DateTime.Now;
+            int Yr = Now.Date.Year;
+            int Mon = Now.Date.Month;
+            int Dt = Now.Date.Day;
+            int Hr = Now.TimeOfDay.Hours;
+            int Min = Now.TimeOfDay.Minutes;
+            int Sec = Now.TimeOfDay.Seconds;
             DT = new DateTime(Yr, Mon, Dt, Hr, Min, Sec);
             return string.Format("{0:yyyy-M-d h:mm:ss tt}", DT);
             

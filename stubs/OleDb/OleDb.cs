@@ -25,6 +25,7 @@ namespace System.Data.OleDb
         string connectionString = "";
         internal SqliteConnection Sqlite;
         internal bool IsJet;
+        internal OleDbTransaction Pending;
 
         public OleDbConnection() { }
         public OleDbConnection(string connectionString) { ConnectionString = connectionString; }
@@ -68,7 +69,7 @@ namespace System.Data.OleDb
 
         public override void Close()
         {
-            if (Sqlite != null) { Sqlite.Close(); Sqlite.Dispose(); Sqlite = null; }
+            if (Sqlite != null) { Sqlite.Close(); Sqlite.Dispose(); Sqlite = null; Pending = null; }
         }
 
         protected override void Dispose(bool disposing) { if (disposing) Close(); base.Dispose(disposing); }
@@ -77,7 +78,7 @@ namespace System.Data.OleDb
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
         {
             if (State != ConnectionState.Open) throw new InvalidOperationException("The connection is not open.");
-            return new OleDbTransaction(this, Sqlite.BeginTransaction());
+            return Pending = new OleDbTransaction(this, Sqlite.BeginTransaction());
         }
         protected override DbCommand CreateDbCommand() { return new OleDbCommand("", this); }
     }
@@ -89,8 +90,8 @@ namespace System.Data.OleDb
         internal OleDbTransaction(OleDbConnection connection, SqliteTransaction sqlite) { this.connection = connection; Sqlite = sqlite; }
         protected override DbConnection DbConnection { get { return connection; } }
         public override IsolationLevel IsolationLevel { get { return IsolationLevel.Serializable; } }
-        public override void Commit() { Sqlite.Commit(); }
-        public override void Rollback() { Sqlite.Rollback(); }
+        public override void Commit() { Sqlite.Commit(); connection.Pending = null; }
+        public override void Rollback() { Sqlite.Rollback(); connection.Pending = null; }
     }
 
     public sealed class OleDbParameter : DbParameter
@@ -153,6 +154,7 @@ namespace System.Data.OleDb
         public OleDbCommand() { }
         public OleDbCommand(string commandText) { CommandText = commandText; }
         public OleDbCommand(string commandText, OleDbConnection connection) { CommandText = commandText; this.connection = connection; }
+        public OleDbCommand(string commandText, OleDbConnection connection, OleDbTransaction transaction) : this(commandText, connection) { Transaction = transaction; }
 
         public override string CommandText { get; set; } = "";
         public override int CommandTimeout { get; set; } = 30;
@@ -173,6 +175,9 @@ namespace System.Data.OleDb
         {
             if (connection == null || connection.State != ConnectionState.Open)
                 throw new InvalidOperationException("ExecuteReader requires an open and available Connection. The connection's current state is closed.");
+            // As OLE DB does: while the connection has a local transaction, a command must carry it.
+            if (connection.Pending != null && Transaction != connection.Pending)
+                throw new InvalidOperationException("Execute requires the command to have a transaction when the connection assigned to the command is in a pending local transaction.");
             var cmd = connection.Sqlite.CreateCommand();
             cmd.CommandText = OleDbDialect.Translate(CommandText, connection.IsJet);
             foreach (OleDbParameter p in parameters) cmd.Parameters.Add(new SqliteParameter { Value = OleDbDialect.ToStored(p.Value) });
@@ -200,8 +205,8 @@ namespace System.Data.OleDb
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
             var cmd = Build();
-            try { return new OleDbDataReader(cmd.ExecuteReader()); }
-            catch (SqliteException ex) { throw OleDbDialect.Error(ex, CommandText, connection.IsJet); }
+            try { return new OleDbDataReader(cmd.ExecuteReader(), cmd); }
+            catch (SqliteException ex) { cmd.Dispose(); throw OleDbDialect.Error(ex, CommandText, connection.IsJet); }
         }
     }
 
@@ -209,7 +214,9 @@ namespace System.Data.OleDb
     public sealed class OleDbDataReader : DbDataReader
     {
         readonly SqliteDataReader inner;
-        internal OleDbDataReader(SqliteDataReader inner) { this.inner = inner; }
+        readonly SqliteCommand command;
+        /// <summary>A reader that owns its command releases the command's statement when closed, so the connection can close its file.</summary>
+        internal OleDbDataReader(SqliteDataReader inner, SqliteCommand command = null) { this.inner = inner; this.command = command; }
 
         Type Declared(int i)
         {
@@ -239,7 +246,7 @@ namespace System.Data.OleDb
 
         public override bool Read() { return inner.Read(); }
         public override bool NextResult() { return inner.NextResult(); }
-        public override void Close() { inner.Close(); }
+        public override void Close() { inner.Close(); if (command != null) command.Dispose(); }
         public override int FieldCount { get { return inner.FieldCount; } }
         public override bool HasRows { get { return inner.HasRows; } }
         public override bool IsClosed { get { return inner.IsClosed; } }
