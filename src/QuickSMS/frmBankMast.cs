@@ -68,7 +68,7 @@ namespace QuickSMS {
                 cmd.Parameters.AddWithValue("?", this.txtBankName.Text);
                 cmd.Parameters.AddWithValue("?", id);
                 if (cmd.ExecuteNonQuery() == 0) {
-                    this.clsCon.ExecuteQuery("INSERT INTO BANKMAST (ID,NAME) VALUES (" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",'" + this.txtBankName.Text.Replace("'", "''") + "')");
+                    this.clsCon.ExecuteQuery("INSERT INTO BANKMAST (ID,NAME) VALUES (" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",'" + this.txtBankName.Text.Replace("'", "''") + "')", con);
                 }
             }
             this.clsCon.MsgInfo("Bank Saved", "SellaZo");
