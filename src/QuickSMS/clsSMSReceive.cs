@@ -12,7 +12,6 @@ namespace QuickSMS
     /// </summary>
     class clsSMSReceive
     {
-        #region number
         //declaring variable 
         SerialPort sport;
         string str = "";
@@ -67,7 +66,6 @@ namespace QuickSMS
                     mem = split[0];
                     mem = mem.ToLower();
                     index = Convert.ToInt32(split[1]);
-                    index = Convert.ToInt32(split[1]);
 
                     //Set the default memory location 
                     sport.WriteLine("AT+CPMS=" + mem + "\r");
@@ -111,4 +109,3 @@ namespace QuickSMS
         }
     }
 }
-#endregion

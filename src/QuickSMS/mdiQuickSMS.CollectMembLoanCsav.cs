@@ -28,7 +28,6 @@ namespace QuickSMS
             {
                 DataTable dt = new DataTable();
                 OleDbDataAdapter da;
-                DataRow drs;
                 OleDbCommand sqlCmdA;
                 if (clsDefaultSettings.MEMB.getShare == "YES")
                 {
@@ -45,9 +44,8 @@ namespace QuickSMS
                     da.Fill(dt);
                     if (dt.Rows.Count > 0)
                     {
-                        foreach (DataRow drsCnt in dt.Rows)
+                        foreach (DataRow drs in dt.Rows)
                         {
-                            drs = (DataRow)drsCnt;
                             SMSMessage = "";
                             if (Convert.ToDouble(drs["Cr_Amt"].ToString()) > 0)
                             {
@@ -106,9 +104,8 @@ namespace QuickSMS
                     da.Fill(dt);
                     if (dt.Rows.Count > 0)
                     {
-                        foreach (DataRow drsCnt in dt.Rows)
+                        foreach (DataRow drs in dt.Rows)
                         {
-                            drs = (DataRow)drsCnt;
                             SMSMessage = "";
                             if (Convert.ToDouble(drs["Cr_Amt"].ToString()) > 0)
                             {
@@ -146,9 +143,8 @@ namespace QuickSMS
                     da.Fill(dt);
                     if (dt.Rows.Count > 0)
                     {
-                        foreach (DataRow drsCnt in dt.Rows)
+                        foreach (DataRow drs in dt.Rows)
                         {
-                            drs = (DataRow)drsCnt;
                             SMSMessage = "";
                             if (Convert.ToDouble(drs["Cr_Amt"].ToString()) > 0)
                             {
@@ -185,9 +181,8 @@ namespace QuickSMS
                     da.Fill(dt);
                     if (dt.Rows.Count > 0)
                     {
-                        foreach (DataRow drsCnt in dt.Rows)
+                        foreach (DataRow drs in dt.Rows)
                         {
-                            drs = (DataRow)drsCnt;
                             SMSMessage = clsDefaultSettings.MEMB.getNewSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["OP_DT"].ToString()).Replace("~TRAMT", "").Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt"));
                             if (drs["Phone1"].ToString().Length == 10)
                             {
@@ -232,7 +227,6 @@ namespace QuickSMS
             {
                 DataTable dt = new DataTable();
                 OleDbDataAdapter da;
-                DataRow drs;
                 OleDbCommand sqlCmdA;
                 if (clsDefaultSettings.LOAN.getInstalments == "YES")
                 {
@@ -244,9 +238,8 @@ namespace QuickSMS
                     da.Fill(dt);
                     if (dt.Rows.Count > 0)
                     {
-                        foreach (DataRow drsCnt in dt.Rows)
+                        foreach (DataRow drs in dt.Rows)
                         {
-                            drs = (DataRow)drsCnt;
                             SMSMessage = "";
                             if (Convert.ToDouble(drs["Cr_Amt"].ToString()) > 0)
                             {
@@ -285,9 +278,8 @@ namespace QuickSMS
                     da.Fill(dt);
                     if (dt.Rows.Count > 0)
                     {
-                        foreach (DataRow drsCnt in dt.Rows)
+                        foreach (DataRow drs in dt.Rows)
                         {
-                            drs = (DataRow)drsCnt;
                             SMSMessage = "";
                             if (Convert.ToDouble(drs["Cr_Amt"].ToString()) > 0)
                             {
@@ -324,9 +316,8 @@ namespace QuickSMS
                     da.Fill(dt);
                     if (dt.Rows.Count > 0)
                     {
-                        foreach (DataRow drsCnt in dt.Rows)
+                        foreach (DataRow drs in dt.Rows)
                         {
-                            drs = (DataRow)drsCnt;
                             SMSMessage = clsDefaultSettings.LOAN.getNewSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["SecDate"].ToString()).Replace("~TRAMT", drs["LoanAmt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt"));
                             if (drs["Phone1"].ToString().Length == 10)
                             {
@@ -366,7 +357,6 @@ namespace QuickSMS
             {
                 DataTable dt = new DataTable();
                 OleDbDataAdapter da;
-                DataRow drs;
                 OleDbCommand sqlCmdA;
                 if (clsDefaultSettings.CSAV.getTransaction == "YES")
                 {
@@ -377,9 +367,8 @@ namespace QuickSMS
                     da.Fill(dt);
                     if (dt.Rows.Count > 0)
                     {
-                        foreach (DataRow drsCnt in dt.Rows)
+                        foreach (DataRow drs in dt.Rows)
                         {
-                            drs = (DataRow)drsCnt;
                             SMSMessage = "";
                             if (Convert.ToDouble(drs["Cr_Amt"].ToString()) > 0)
                             {
@@ -417,9 +406,8 @@ namespace QuickSMS
                     da.Fill(dt);
                     if (dt.Rows.Count > 0)
                     {
-                        foreach (DataRow drsCnt in dt.Rows)
+                        foreach (DataRow drs in dt.Rows)
                         {
-                            drs = (DataRow)drsCnt;
                             SMSMessage = "";
                             if (Convert.ToDouble(drs["Cr_Amt"].ToString()) > 0)
                             {
@@ -456,9 +444,8 @@ namespace QuickSMS
                     da.Fill(dt);
                     if (dt.Rows.Count > 0)
                     {
-                        foreach (DataRow drsCnt in dt.Rows)
+                        foreach (DataRow drs in dt.Rows)
                         {
-                            drs = (DataRow)drsCnt;
                             SMSMessage = clsDefaultSettings.CSAV.getNewSMSString.Replace("~ACNO", drs["ACNO"].ToString()).Replace("~TRDATE", drs["OP_DT"].ToString()).Replace("~TRAMT", drs["MonthlyAmt"].ToString()).Replace("~TODAY", DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW", DateTime.Now.ToString("hh:mm tt")).Replace("~CRDB", "CREDITED"); ;
                             if (drs["Phone1"].ToString().Length == 10)
                             {

@@ -141,7 +141,7 @@ namespace QuickSMS
 					System.Data.DataTable dt=new System.Data.DataTable();
 					System.Data.OleDb.OleDbCommand cmd;
 
-					clss=new QuickSMS.clsSms(clsDefaultSettings.General.getPORT.ToString());
+					clss=new QuickSMS.clsSms(clsDefaultSettings.General.getPORT);
 					clss.Opens();
 					// The date is written between # signs as a Jet date literal. Rows dated up to
 					// today are picked up, including older rows that were never sent.
@@ -188,7 +188,7 @@ namespace QuickSMS
 				// The port is closed and the timers restarted, so the next tick tries again.
 				if(clss!=null) clss.Closes();
 				timerStatus(true);
-				barMessage.Caption=ex.Message.ToString();
+				barMessage.Caption=ex.Message;
                 clsCommonFunctions.clsCommonFunctions.ErrorLog(ex.Message + ">>" + this.Name);
 			}
 		}
@@ -230,7 +230,6 @@ namespace QuickSMS
 			{
 				System.Data.DataTable dt;
 				System.Data.OleDb.OleDbDataAdapter sda;
-				System.Data.DataRow dr;
 				System.Data.OleDb.OleDbCommand cmd;
 				
 				if(clsDefaultSettings.PIPG.getTransaction=="YES")
@@ -242,9 +241,8 @@ namespace QuickSMS
 					sda.Fill(dt);
 					if(dt.Rows.Count >0)
 					{
-						foreach(System.Data.DataRow dr_loopVariable in dt.Rows)
+						foreach(System.Data.DataRow dr in dt.Rows)
 						{
-							dr = dr_loopVariable;
 							SMSMessage="";
 							// If both amounts are above zero, the debit template below overwrites
 							// the credit one. If both are zero, only the society prefix is queued.
@@ -290,9 +288,8 @@ namespace QuickSMS
 					sda.Fill(dt);
 					if(dt.Rows.Count >0)
 					{
-						foreach(System.Data.DataRow dr_loopVariable in dt.Rows)
+						foreach(System.Data.DataRow dr in dt.Rows)
 						{
-							dr = dr_loopVariable;
 							SMSMessage="";
 							if(Convert.ToDouble(dr["Cr_Amt"].ToString())>0)
 							{
@@ -331,9 +328,8 @@ namespace QuickSMS
 					sda.Fill(dt);
 					if(dt.Rows.Count >0)
 					{
-						foreach(System.Data.DataRow dr_loopVariable in dt.Rows)
+						foreach(System.Data.DataRow dr in dt.Rows)
 						{
-							dr = dr_loopVariable;
 							
 							// The new-account template has no ~BALANCE or ~CRDB replacement, so
 							// those tokens stay as literal text if the template uses them.
@@ -366,9 +362,8 @@ namespace QuickSMS
 					sda.Fill(dt);
 					if(dt.Rows.Count >0)
 					{
-						foreach(System.Data.DataRow dr_loopVariable in dt.Rows)
+						foreach(System.Data.DataRow dr in dt.Rows)
 						{
-							dr = dr_loopVariable;
 							SMSMessage="";
 							if(Convert.ToDouble(dr["Cr_Amt"].ToString())>0)
 							{
@@ -416,7 +411,6 @@ namespace QuickSMS
 			{
 				System.Data.DataTable dt;
 				System.Data.OleDb.OleDbDataAdapter sda;
-				System.Data.DataRow dr;
 				System.Data.OleDb.OleDbCommand cmd;
 				
 				if(clsDefaultSettings.PIMA.getTransaction=="YES")
@@ -428,9 +422,8 @@ namespace QuickSMS
 					sda.Fill(dt);
 					if(dt.Rows.Count >0)
 					{
-						foreach(System.Data.DataRow dr_loopVariable in dt.Rows)
+						foreach(System.Data.DataRow dr in dt.Rows)
 						{
-							dr = dr_loopVariable;
 							SMSMessage="";
 							if(Convert.ToDouble(dr["Cr_Amt"].ToString())>0)
 							{
@@ -467,9 +460,8 @@ namespace QuickSMS
 					sda.Fill(dt);
 					if(dt.Rows.Count >0)
 					{
-						foreach(System.Data.DataRow dr_loopVariable in dt.Rows)
+						foreach(System.Data.DataRow dr in dt.Rows)
 						{
-							dr = dr_loopVariable;
 							SMSMessage="";
 							if(Convert.ToDouble(dr["Cr_Amt"].ToString())>0)
 							{
@@ -503,9 +495,8 @@ namespace QuickSMS
 					sda.Fill(dt);
 					if(dt.Rows.Count >0)
 					{
-						foreach(System.Data.DataRow dr_loopVariable in dt.Rows)
+						foreach(System.Data.DataRow dr in dt.Rows)
 						{
-							dr = dr_loopVariable;
 							
 							SMSMessage=clsDefaultSettings.PIMA.getNewSMSString.Replace("~ACNO",dr["ACNO"].ToString() ).Replace("~TRDATE",dr["OP_DT"].ToString()).Replace("~TRAMT",dr["MonthlyAmt"].ToString()).Replace("~TODAY",DateTime.Today.ToString("dd/MM/yyyy")).Replace("~NOW",DateTime.Now.ToString("hh:mm tt"));
 
