@@ -324,7 +324,7 @@ namespace QuickSMS{
                 // in-memory row. This gives the new appointment the key the database assigned, so
                 // later edits and deletes of that row target the stored record.
                 using (OleDbCommand command = new OleDbCommand("SELECT max(UniqueID) From Appointments", DXSchedulerConn))
-                    value = (int)Convert.ToInt32(command.ExecuteScalar());
+                    value = Convert.ToInt32(command.ExecuteScalar());
                 e.Row["UniqueID"] = value;
             }
         }
