@@ -49,7 +49,7 @@ namespace QuickSMS
         private int getMaxID()
         {
             // MAX(ID)+1 on an empty table comes back empty, so the first ID is 1.
-            string Value = clsCon.getExecuteQuery("SELECT MAX(ID)+1 FROM CHQBOOKMAST").ToString();
+            string Value = clsCon.getExecuteQuery("SELECT MAX(ID)+1 FROM CHQBOOKMAST");
 
             if (Value == "")
             {
@@ -61,7 +61,7 @@ namespace QuickSMS
 
         private int getMaxChqBookTranID()
         {
-            string Value = clsCon.getExecuteQuery("SELECT MAX(ID)+1 FROM CHQBOOKTRAN").ToString();
+            string Value = clsCon.getExecuteQuery("SELECT MAX(ID)+1 FROM CHQBOOKTRAN");
 
             if (Value == "")
             {
@@ -92,11 +92,9 @@ namespace QuickSMS
                 return;
             }
             clsCon.ExecuteQuery("INSERT INTO CHQBOOKMAST (ID,BANKID,BOOKNO,BOOKDATE,FROMNO,UPTONO) VALUES (" + sqlNumber(txtID.Text) + "," + sqlNumber(cboBankID.Text) + "," + sqlNumber(txtBookNo.Text) +"," + "#" +  dtpBookDate.DateTime.Date.ToString("dd/MMM/yyyy") + "#, '" + sqlText(txtFromNo.Text) + "','" + sqlText(txtUptoNo.Text) + "')");
-            double ID;
-
             // Tran IDs are taken once as MAX(ID)+1 and then counted up locally, so the rows of one
             // book get consecutive IDs.
-            ID = getMaxChqBookTranID();
+            double ID = getMaxChqBookTranID();
 
             // One ChqBookTran row per cheque, inclusive of both ends: FromNo 101 and UptoNo 150
             // give 50 rows, numbered 101 to 150.

@@ -119,7 +119,7 @@ namespace QuickSMS
             int Code = 1;
             // On an empty table MAX returns null, which yields an empty string, so the code stays
             // 1.
-            string maxCode = clsCon.getExecuteQuery("SELECT MAX(CODE)+1 FROM CATAMAST").ToString();
+            string maxCode = clsCon.getExecuteQuery("SELECT MAX(CODE)+1 FROM CATAMAST");
             if (maxCode != "")
             {
                 Code = Convert.ToInt32(maxCode);

@@ -12,12 +12,12 @@ namespace QuickSMS
 
         System.Data.DataTable ChequeData = new System.Data.DataTable();
 
-        private bool ShowGridSettingForm;
+        private bool ShowDesigner;
 
         public frmChqMast()
         {
             InitializeComponent();
-            ShowGridSettingForm = false;
+            ShowDesigner = false;
         }
 
         private void frmChqMast_Load(object sender, EventArgs e)
@@ -83,7 +83,7 @@ namespace QuickSMS
             frmChqTran frm = new frmChqTran();
             // The edit form opens on this entry's ID, and the grid is reloaded afterwards so the
             // changes show.
-            frm.ChqTanID =Convert.ToInt32(gvChqMast.GetFocusedRowCellValue("ID").ToString());
+            frm.ChqTranID =Convert.ToInt32(gvChqMast.GetFocusedRowCellValue("ID").ToString());
             frm.ShowDialog();
             refreshGrid();
         }
@@ -130,9 +130,7 @@ namespace QuickSMS
                 {                    
 
                     DevExpress.XtraReports.UI.XtraReport rcheque = new DevExpress.XtraReports.UI.XtraReport();
-                    string chqFileName = "";
-
-                    chqFileName = "rptChq1.repx";
+                    string chqFileName = "rptChq1.repx";
                     // The layout file name comes from the bank id put in place of the "1", e.g.
                     // BANKID 7 gives "rptChq7.repx"; Replace swaps every "1", so BANKID 12 gives
                     // "rptChq12.repx".
@@ -186,10 +184,10 @@ namespace QuickSMS
                     rcheque.LoadLayout(Application.StartupPath + @"\ReportLayout\" + chqFileName);
                     rcheque.DataSource = DtPrint;
 
-                    if (ShowGridSettingForm == true)
+                    if (ShowDesigner == true)
                     {
                         // Cleared before opening so the designer shows only for this one print.
-                        ShowGridSettingForm = false;
+                        ShowDesigner = false;
                         rcheque.ShowDesignerDialog();
                     }
                     else
@@ -231,7 +229,7 @@ namespace QuickSMS
         {
             if (e.Control == true && e.SuppressKeyPress == false && e.Alt == false && e.Shift == false)
             {
-                ShowGridSettingForm = true;
+                ShowDesigner = true;
             }
         }
     }

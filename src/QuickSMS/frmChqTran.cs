@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace QuickSMS
 {
     /// <summary>
-    /// Enters or edits one cheque entry (CHQTRAN). frmChqMast sets ChqTanID to edit an entry;
+    /// Enters or edits one cheque entry (CHQTRAN). frmChqMast sets ChqTranID to edit an entry;
     /// left at 0, Save adds a new one. A cheque number taken from the bank's cheque book marks
     /// that leaf's PAIDID with the entry's ID, the link frmChqMast's Delete undoes.
     /// </summary>
@@ -15,7 +15,7 @@ namespace QuickSMS
         clsConnection.clsConnection clsCon = new clsConnection.clsConnection();
         clsCommonFunctions.clsCommonFunctions clsFunc = new clsCommonFunctions.clsCommonFunctions();
 
-        public int ChqTanID;
+        public int ChqTranID;
 
         public frmChqTran()
         {
@@ -26,7 +26,7 @@ namespace QuickSMS
         private void frmChqTran_Load(object sender, EventArgs e)
         {
             dtpChqDate.DateTime = DateTime.Today;
-            if (ChqTanID == 0)
+            if (ChqTranID == 0)
             {
                 return;
             }
@@ -34,7 +34,7 @@ namespace QuickSMS
             using (OleDbConnection con = clsCon.getcon())
             {
                 OleDbCommand cmd = new OleDbCommand("SELECT * FROM CHQTRAN WHERE ID=?", con);
-                cmd.Parameters.AddWithValue("?", ChqTanID);
+                cmd.Parameters.AddWithValue("?", ChqTranID);
                 new OleDbDataAdapter(cmd).Fill(dt);
             }
             foreach (DataRow dr in dt.Rows)
@@ -85,7 +85,7 @@ namespace QuickSMS
             {
                 using (OleDbConnection con = clsCon.getcon())
                 {
-                    int id = ChqTanID;
+                    int id = ChqTranID;
                     OleDbCommand cmd;
                     if (id == 0)
                     {

@@ -24,7 +24,7 @@ namespace QuickSMS
         {
             // Retries the load after adding LIMITAMT, so a missing column is created once and the
             // grid then fills; break exits on success or any unmatched error.
-            while (1 == 1)
+            while (true)
             {
                 try
                 {
@@ -50,8 +50,7 @@ namespace QuickSMS
         private void getAccount()
         {
             
-            DataTable dt = new DataTable();
-            dt = clsCon.getDataTable("SELECT NAME,LIMITAMT AS LIMIT FROM ACC_MAST WHERE AType='EXPENSE' ORDER BY NAME", cnSQL);
+            DataTable dt = clsCon.getDataTable("SELECT NAME,LIMITAMT AS LIMIT FROM ACC_MAST WHERE AType='EXPENSE' ORDER BY NAME", cnSQL);
             gcExpenseAcc.DataSource = dt;
             gvExpenseAcc.Columns["NAME"].Width = 100;
             gvExpenseAcc.Columns["LIMIT"].Width = 50;
@@ -59,7 +58,6 @@ namespace QuickSMS
 
         string getConnectionString()
         {
-            clsConnection.clsConnection clsCon = new clsConnection.clsConnection();
             return clsCon.getExecuteQuery("Select SettingValue From Setting Where SettingName='SQLCONNECTION'");
         }
 

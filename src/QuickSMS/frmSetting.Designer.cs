@@ -68,9 +68,9 @@ namespace QuickSMS
             this.lblMaxWithdrawalLimit = new DevExpress.XtraEditors.LabelControl();
             this.txtMaxWithdrawalLimit = new DevExpress.XtraEditors.TextEdit();
             this.lblAdminList = new DevExpress.XtraEditors.LabelControl();
-            this.checkEdit1 = new DevExpress.XtraEditors.CheckEdit();
+            this.chkShowAdministratorPassword = new DevExpress.XtraEditors.CheckEdit();
             this.txtAdministratorPassword = new DevExpress.XtraEditors.TextEdit();
-            this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
+            this.lblAdministratorPassword = new DevExpress.XtraEditors.LabelControl();
             ((System.ComponentModel.ISupportInitialize)(this.txtThirdPartyTimer.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtSMSTimer.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtPortNo.Properties)).BeginInit();
@@ -105,7 +105,7 @@ namespace QuickSMS
             ((System.ComponentModel.ISupportInitialize)(this.txtAdminPhone1.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtAdminName1.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtMaxWithdrawalLimit.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.checkEdit1.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkShowAdministratorPassword.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtAdministratorPassword.Properties)).BeginInit();
             this.SuspendLayout();
             // 
@@ -696,14 +696,14 @@ namespace QuickSMS
             this.lblAdminList.TabIndex = 0;
             this.lblAdminList.Text = "Admin List";
             // 
-            // checkEdit1
+            // chkShowAdministratorPassword
             // 
-            this.checkEdit1.Location = new System.Drawing.Point(255, 10);
-            this.checkEdit1.Name = "checkEdit1";
-            this.checkEdit1.Properties.Caption = "Show Password";
-            this.checkEdit1.Size = new System.Drawing.Size(106, 19);
-            this.checkEdit1.TabIndex = 2;
-            this.checkEdit1.CheckedChanged += new System.EventHandler(this.checkEdit1_CheckedChanged);
+            this.chkShowAdministratorPassword.Location = new System.Drawing.Point(255, 10);
+            this.chkShowAdministratorPassword.Name = "chkShowAdministratorPassword";
+            this.chkShowAdministratorPassword.Properties.Caption = "Show Password";
+            this.chkShowAdministratorPassword.Size = new System.Drawing.Size(106, 19);
+            this.chkShowAdministratorPassword.TabIndex = 2;
+            this.chkShowAdministratorPassword.CheckedChanged += new System.EventHandler(this.chkShowAdministratorPassword_CheckedChanged);
             // 
             // txtAdministratorPassword
             // 
@@ -717,13 +717,13 @@ namespace QuickSMS
             this.txtAdministratorPassword.Tag = "ADMINPASSWORD";
             this.txtAdministratorPassword.Validating += new System.ComponentModel.CancelEventHandler(this.txtAdministratorPassword_Validating);
             // 
-            // labelControl1
+            // lblAdministratorPassword
             // 
-            this.labelControl1.Location = new System.Drawing.Point(12, 12);
-            this.labelControl1.Name = "labelControl1";
-            this.labelControl1.Size = new System.Drawing.Size(46, 13);
-            this.labelControl1.TabIndex = 16;
-            this.labelControl1.Text = "Password";
+            this.lblAdministratorPassword.Location = new System.Drawing.Point(12, 12);
+            this.lblAdministratorPassword.Name = "lblAdministratorPassword";
+            this.lblAdministratorPassword.Size = new System.Drawing.Size(46, 13);
+            this.lblAdministratorPassword.TabIndex = 16;
+            this.lblAdministratorPassword.Text = "Password";
             // 
             // frmSetting
             // 
@@ -732,9 +732,9 @@ namespace QuickSMS
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(797, 592);
-            this.Controls.Add(this.checkEdit1);
+            this.Controls.Add(this.chkShowAdministratorPassword);
             this.Controls.Add(this.txtAdministratorPassword);
-            this.Controls.Add(this.labelControl1);
+            this.Controls.Add(this.lblAdministratorPassword);
             this.Controls.Add(this.grpAdmin);
             this.Controls.Add(this.grpGeneral);
             this.Controls.Add(this.btnSave);
@@ -784,7 +784,7 @@ namespace QuickSMS
             ((System.ComponentModel.ISupportInitialize)(this.txtAdminPhone1.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtAdminName1.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtMaxWithdrawalLimit.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.checkEdit1.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkShowAdministratorPassword.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtAdministratorPassword.Properties)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -837,9 +837,9 @@ namespace QuickSMS
         private DevExpress.XtraEditors.ComboBoxEdit cboModifyGeneralSetting;
         private DevExpress.XtraEditors.LabelControl lblModifyGeneralSetting;
         private DevExpress.XtraEditors.SimpleButton btnSetExpenseLimit;
-        private DevExpress.XtraEditors.CheckEdit checkEdit1;
+        private DevExpress.XtraEditors.CheckEdit chkShowAdministratorPassword;
         private DevExpress.XtraEditors.TextEdit txtAdministratorPassword;
-        private DevExpress.XtraEditors.LabelControl labelControl1;
+        private DevExpress.XtraEditors.LabelControl lblAdministratorPassword;
         private DevExpress.XtraEditors.TextEdit txtMessageCentreNo;
         private DevExpress.XtraEditors.LabelControl lblMessageCentreNo;
         private DevExpress.XtraEditors.GroupControl grpCentreNoList;

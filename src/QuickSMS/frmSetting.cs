@@ -47,7 +47,7 @@ namespace QuickSMS
             }
             else
             {
-                labelControl1.Visible = false;
+                lblAdministratorPassword.Visible = false;
                 txtAdministratorPassword.Visible = false;
             }
 
@@ -175,7 +175,7 @@ namespace QuickSMS
 
         private void txtSignature_EditValueChanged(object sender, EventArgs e)
         {
-            if (txtSignature.Text.Length == 50)
+            if (txtSignature.Text.Length == txtSignature.Properties.MaxLength)
             {
                 clsCon.MsgInfo("Maximum Length Reached!", "Quick SMS");
             }
@@ -185,11 +185,11 @@ namespace QuickSMS
         {
             if (!chkShowPassword.Checked)
             {
-                txtAdminPassword.Properties.PasswordChar = Convert.ToChar("*");
+                txtAdminPassword.Properties.PasswordChar = '*';
             }
             else
             {
-                txtAdminPassword.Properties.PasswordChar = Convert.ToChar("\0");
+                txtAdminPassword.Properties.PasswordChar = '\0';
             }
         }
 
@@ -300,15 +300,15 @@ namespace QuickSMS
             }
         }
 
-        private void checkEdit1_CheckedChanged(object sender, EventArgs e)
+        private void chkShowAdministratorPassword_CheckedChanged(object sender, EventArgs e)
         {
-            if (checkEdit1.Checked == true)
+            if (chkShowAdministratorPassword.Checked == true)
             {
-                txtAdministratorPassword.Properties.PasswordChar = Convert.ToChar("\0");
+                txtAdministratorPassword.Properties.PasswordChar = '\0';
             }
             else
             {
-                txtAdministratorPassword.Properties.PasswordChar = Convert.ToChar("*");
+                txtAdministratorPassword.Properties.PasswordChar = '*';
             }
         }
 
@@ -316,7 +316,7 @@ namespace QuickSMS
         {
             if (Convert.ToDouble(clsPublicVaribles.CurrentVersion) == 9.9)
             {
-                if (txtAdministratorPassword.Text.ToString() == clsDefaultSettings.General.AdminPassword)
+                if (txtAdministratorPassword.Text == clsDefaultSettings.General.AdminPassword)
                 {
                     grpAdmin.Visible = true;
                     grpGeneral.Visible = true;
