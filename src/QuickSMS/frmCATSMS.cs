@@ -31,7 +31,7 @@ namespace QuickSMS
             {
                 if (clsDefaultSettings.General.SQLConnection != null)
                 {
-                    cnSQL = new OleDbConnection(clsDefaultSettings.General.SQLConnection.ToString());
+                    cnSQL = new OleDbConnection(clsDefaultSettings.General.SQLConnection);
                     cnSQL.Open();
                 }
             }
@@ -83,10 +83,9 @@ namespace QuickSMS
 
         private void btnGenerate_Click(object sender, EventArgs e)
         {
-            string gstmsg = "";
             // The society prefix is appended after the user's text, so every queued message
             // carries it.
-            gstmsg = txtMessage.Text + clsDefaultSettings.General.getSocietyPreFix;
+            string gstmsg = txtMessage.Text + clsDefaultSettings.General.getSocietyPreFix;
             short total = 0;
             // The counter is a short, so it only counts rows up to 32767.
             for (short i = 0; i < gvAddresses.RowCount; i++)
@@ -110,18 +109,14 @@ namespace QuickSMS
 
         private string getConnectionString()
         {
-            clsConnection.clsConnection clsCon = new clsConnection.clsConnection();
-            string strResult;
-            strResult = clsCon.getExecuteQuery("Select SettingValue From Setting Where SettingName='SQLCONNECTION'");
-
-            return strResult;
+            return clsCon.getExecuteQuery("Select SettingValue From Setting Where SettingName='SQLCONNECTION'");
         }
 
         private void btnShow_Click(object sender, EventArgs e)
         {
             try
             {
-                DataTable dtable = new DataTable();
+                DataTable dtable;
                 if (cboCategoryQRY.Text != "")
                 {
                         dtable = clsCon.getDataTable(cboCategoryQRY.Text.ToUpper(), cnSQL);
@@ -141,9 +136,6 @@ namespace QuickSMS
                 // from the new table instead of keeping the last category's layout.
                 gcAddresses.DataSource = null;
                 gvAddresses.Columns.Clear();
-
-                RepositoryItemCheckEdit chk = new RepositoryItemCheckEdit();
-                
 
                 gcAddresses.DataSource = dtable;
                 gvAddresses.OptionsView.ColumnAutoWidth = false;
@@ -199,9 +191,9 @@ namespace QuickSMS
                     gvAddresses.Columns["SELECTED"].OptionsColumn.AllowEdit = false;
                 }
             }
-            catch (Exception hgm)
+            catch (Exception ex)
             {
-                clsCon.MsgError(hgm.Message, hgm.Source);
+                clsCon.MsgError(ex.Message, ex.Source);
             }
 
         }
@@ -255,7 +247,7 @@ namespace QuickSMS
                 if ((gvAddresses.GetRowCellValue(i, "PHONE").ToString().Trim().Length) == 10)
                     gvAddresses.SetRowCellValue(i, gvAddresses.Columns["SELECTED"], true);
         }
-        private void UnChekAll()
+        private void UnCheckAll()
         {
             for (int i = 0; i < gvAddresses.DataRowCount; i++)
                 gvAddresses.SetRowCellValue(i, gvAddresses.Columns["SELECTED"], false);
@@ -273,7 +265,7 @@ namespace QuickSMS
                 // they all were ticked already, it clears everything.
                 int ticked = getCheckedCount();
                 CheckAll();
-                if (getCheckedCount() == ticked) UnChekAll();
+                if (getCheckedCount() == ticked) UnCheckAll();
             }
         }
 
@@ -285,10 +277,9 @@ namespace QuickSMS
 
         private void btnAPI_Click(object sender, EventArgs e)
         {
-            DataTable dtblSMSHistory = new DataTable();
             // Only rows still marked 'NO' whose send date is today or earlier are picked up. Rows
             // scheduled for later stay pending.
-            dtblSMSHistory = clsCon.getDataTable("SELECT * FROM SMSHISTORY WHERE SENTYN='NO' AND SMSSendDate<=#" + DateTime.Today.Date.ToString("dd/MMM/yyyy") + "#");
+            DataTable dtblSMSHistory = clsCon.getDataTable("SELECT * FROM SMSHISTORY WHERE SENTYN='NO' AND SMSSendDate<=#" + DateTime.Today.Date.ToString("dd/MMM/yyyy") + "#");
             foreach (DataRow dr in dtblSMSHistory.Rows)
             {
                 // The ~PHONE and ~SMS placeholders in the configured API string are replaced with
@@ -307,7 +298,7 @@ namespace QuickSMS
         {
             try
             {
-                DataTable dtable = new DataTable();
+                DataTable dtable;
                 if (cboCategoryQRY.Text != "")
                 {
                     dtable = clsCon.getDataTable(cboCategoryQRY.Text.ToUpper(), cnSQL);
@@ -326,8 +317,6 @@ namespace QuickSMS
                 // not remain.
                 gcAddresses.DataSource = null;
                 gvAddresses.Columns.Clear();
-
-                RepositoryItemCheckEdit chk = new RepositoryItemCheckEdit();
 
                 gcAddresses.DataSource = dtable;
                 gvAddresses.OptionsView.ColumnAutoWidth = false;

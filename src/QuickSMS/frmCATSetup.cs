@@ -51,14 +51,14 @@ namespace QuickSMS
         {
             try
             {
-                string sqlSelect;
+                string sqlQuery;
                 if (this.clsCon.MsgQuestion("Delete this Active Category", "Quick SMS", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     // ID comes from the focused active row and is placed unquoted into the SQL.
                     // With no row focused, GetFocusedRowCellValue gives null and ToString throws,
                     // and the catch below reports it.
-                    sqlSelect = "Delete from SMSSendCAT where ID = " + this.gvActive.GetFocusedRowCellValue("ID").ToString();
-                    this.clsCon.ExecuteQuery(sqlSelect);
+                    sqlQuery = "Delete from SMSSendCAT where ID = " + this.gvActive.GetFocusedRowCellValue("ID").ToString();
+                    this.clsCon.ExecuteQuery(sqlQuery);
                     this.clsCon.MsgInfo("Deleted", "Quick SMS");
                     // The active grid is reloaded only after the delete has run, so the removed
                     // row disappears.
@@ -77,8 +77,8 @@ namespace QuickSMS
             {
                 // Only the focused type row's description and system name are stored, so SMSString
                 // goes in empty; the double-click path copies the template text instead.
-                string sqlSelect = "Insert Into SMSSendCAT (SystemName,Category,Description,SystemType,Active,SMSString,CATCode) Values ('" + this.gvCATType.GetFocusedRowCellValue("SystemName").ToString().Replace("'", "''") + "' ,'" + this.gvCategory.GetFocusedRowCellValue("Category").ToString().Replace("'", "''") + "','" + this.gvCATType.GetFocusedRowCellValue("Description").ToString().Replace("'", "''") + "','SystemType','YES','',0)";
-                this.clsCon.ExecuteQuery(sqlSelect);
+                string sqlQuery = "Insert Into SMSSendCAT (SystemName,Category,Description,SystemType,Active,SMSString,CATCode) Values ('" + this.gvCATType.GetFocusedRowCellValue("SystemName").ToString().Replace("'", "''") + "' ,'" + this.gvCategory.GetFocusedRowCellValue("Category").ToString().Replace("'", "''") + "','" + this.gvCATType.GetFocusedRowCellValue("Description").ToString().Replace("'", "''") + "','SystemType','YES','',0)";
+                this.clsCon.ExecuteQuery(sqlQuery);
                 this.clsCon.MsgInfo("Category Saved", "QuickSMS");
                 this.refreshActive();
             }
@@ -135,8 +135,8 @@ namespace QuickSMS
                 // Unlike the Save button, this copies the template's SMSString, so the active row
                 // starts with ready text. Each value doubles its single quotes so a quote inside a
                 // template cannot end the SQL literal early.
-                string sqlSelect = "Insert Into SMSSendCAT (SystemName,Category,Description,SystemType,Active,SMSString,CATCode) Values ('" + this.gvCATType.GetFocusedRowCellValue("SystemName").ToString().Replace("'", "''") + "' ,'" + this.gvCategory.GetFocusedRowCellValue("Category").ToString().Replace("'", "''") + "','" + this.gvCATType.GetFocusedRowCellValue("Description").ToString().Replace("'", "''") + "','SystemType','YES','" + this.gvCATType.GetFocusedRowCellValue("SMSString").ToString().Replace("'", "''") + "',0)";
-                this.clsCon.ExecuteQuery(sqlSelect);
+                string sqlQuery = "Insert Into SMSSendCAT (SystemName,Category,Description,SystemType,Active,SMSString,CATCode) Values ('" + this.gvCATType.GetFocusedRowCellValue("SystemName").ToString().Replace("'", "''") + "' ,'" + this.gvCategory.GetFocusedRowCellValue("Category").ToString().Replace("'", "''") + "','" + this.gvCATType.GetFocusedRowCellValue("Description").ToString().Replace("'", "''") + "','SystemType','YES','" + this.gvCATType.GetFocusedRowCellValue("SMSString").ToString().Replace("'", "''") + "',0)";
+                this.clsCon.ExecuteQuery(sqlQuery);
                 this.refreshActive();
             }
             catch (Exception exception)
@@ -263,30 +263,30 @@ namespace QuickSMS
             this.groupControl1.Controls.Add(this.gcCategory);
             this.groupControl1.Location = new Point(13, 13);
             this.groupControl1.Name = "groupControl1";
-            this.groupControl1.Size = new Size(0x27e, 0x20a);
+            this.groupControl1.Size = new Size(638, 522);
             this.groupControl1.TabIndex = 0;
             this.lblActive.Appearance.Font = new Font("Verdana", 9.25f);
-            this.lblActive.Location = new Point(6, 0x11c);
+            this.lblActive.Location = new Point(6, 284);
             this.lblActive.Name = "lblActive";
             this.lblActive.Size = new Size(110, 14);
             this.lblActive.TabIndex = 4;
             this.lblActive.Text = "Active Categories";
-            this.btnDelete.Location = new Point(0x221, 0xf7);
+            this.btnDelete.Location = new Point(545, 247);
             this.btnDelete.Name = "btnDelete";
-            this.btnDelete.Size = new Size(0x57, 30);
+            this.btnDelete.Size = new Size(87, 30);
             this.btnDelete.TabIndex = 3;
             this.btnDelete.Text = "&Delete";
             this.btnDelete.Click += new EventHandler(this.btnDelete_Click);
-            this.btnSave.Location = new Point(0x221, 0xd3);
+            this.btnSave.Location = new Point(545, 211);
             this.btnSave.Name = "btnSave";
-            this.btnSave.Size = new Size(0x57, 30);
+            this.btnSave.Size = new Size(87, 30);
             this.btnSave.TabIndex = 5;
             this.btnSave.Text = "&Save";
             this.btnSave.Click += new EventHandler(this.btnSave_Click);
-            this.gcActive.Location = new Point(6, 0x130);
+            this.gcActive.Location = new Point(6, 304);
             this.gcActive.MainView = this.gvActive;
             this.gcActive.Name = "gcActive";
-            this.gcActive.Size = new Size(0x272, 0xd3);
+            this.gcActive.Size = new Size(626, 211);
             this.gcActive.TabIndex = 2;
             this.gcActive.ViewCollection.AddRange(new BaseView[] { this.gvActive });
             this.gvActive.GridControl = this.gcActive;
@@ -294,10 +294,10 @@ namespace QuickSMS
             this.gvActive.OptionsBehavior.Editable = false;
             this.gvActive.OptionsView.ShowGroupPanel = false;
             this.gvActive.DoubleClick += new EventHandler(this.gvActive_DoubleClick);
-            this.gcCATType.Location = new Point(0xe8, 0x1b);
+            this.gcCATType.Location = new Point(232, 27);
             this.gcCATType.MainView = this.gvCATType;
             this.gcCATType.Name = "gcCATType";
-            this.gcCATType.Size = new Size(400, 0xd7);
+            this.gcCATType.Size = new Size(400, 215);
             this.gcCATType.TabIndex = 1;
             this.gcCATType.ViewCollection.AddRange(new BaseView[] { this.gvCATType });
             this.gvCATType.GridControl = this.gcCATType;
@@ -305,10 +305,10 @@ namespace QuickSMS
             this.gvCATType.OptionsBehavior.Editable = false;
             this.gvCATType.OptionsView.ShowGroupPanel = false;
             this.gvCATType.DoubleClick += new EventHandler(this.gvCATType_DoubleClick);
-            this.gcCategory.Location = new Point(6, 0x1b);
+            this.gcCategory.Location = new Point(6, 27);
             this.gcCategory.MainView = this.gvCategory;
             this.gcCategory.Name = "gcCategory";
-            this.gcCategory.Size = new Size(0xdb, 0xfb);
+            this.gcCategory.Size = new Size(219, 251);
             this.gcCategory.TabIndex = 0;
             this.gcCategory.ViewCollection.AddRange(new BaseView[] { this.gvCategory });
             this.gvCategory.GridControl = this.gcCategory;
@@ -318,7 +318,7 @@ namespace QuickSMS
             this.gvCategory.FocusedRowChanged += new FocusedRowChangedEventHandler(this.gvCategory_FocusedRowChanged);
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x29f, 0x223);
+            base.ClientSize = new Size(671, 547);
             base.Controls.Add(this.groupControl1);
             base.FormBorderStyle = FormBorderStyle.FixedSingle;
             base.KeyPreview = true;
@@ -345,9 +345,9 @@ namespace QuickSMS
             // Detaching the source first makes the grid drop its old columns and rows before the
             // new table is bound.
             this.gcActive.DataSource = null;
-            // The grid is cleared, then the thread blocks for 0x3e8 ms (1000 ms, one second)
-            // before reloading, so the form does not repaint or respond during that second.
-            Thread.Sleep(0x3e8);
+            // The grid is cleared, then the thread blocks for 1000 ms (one second) before
+            // reloading, so the form does not repaint or respond during that second.
+            Thread.Sleep(1000);
             this.gcActive.DataSource = this.clsCon.getDataTable("SELECT ID,CATEGORY,DESCRIPTION,ACTIVE FROM SMSSENDCAT ORDER BY CATEGORY,DESCRIPTION");
             // ID is kept but hidden because delete and edit read it from the focused row.
             this.gvActive.Columns["ID"].Visible = false;

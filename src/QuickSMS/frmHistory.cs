@@ -201,7 +201,7 @@ namespace QuickSMS
             }
             catch (Exception ex)
             {
-                clsCon.MsgError(ex.Message.ToString(), ex.Source);
+                clsCon.MsgError(ex.Message, ex.Source);
             }
         }
 

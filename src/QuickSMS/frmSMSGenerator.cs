@@ -47,8 +47,7 @@ namespace QuickSMS
 
         private string getConnectionString()
         {
-            clsConnection.clsConnection clsCon=new clsConnection.clsConnection();
-            return clsCon.getExecuteQuery("Select SettingValue From Setting Where SettingName='SQLCONNECTION'").ToString();
+            return clsCon.getExecuteQuery("Select SettingValue From Setting Where SettingName='SQLCONNECTION'");
         }
 
         private void btnPIPGMonthlyCollection_Click(object sender, EventArgs e)
@@ -158,8 +157,6 @@ namespace QuickSMS
             GCList.DataSource = null;
             GVList.Columns.Clear();
 
-            DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit ricek;
-            ricek = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             GCList.DataSource = DTPrint_Mas;
             GVList.OptionsView.ColumnAutoWidth = false;
             GVList.Columns["SELECTED"].VisibleIndex = 0;
@@ -173,7 +170,7 @@ namespace QuickSMS
 
         private void btnGenerate_Click(object sender, EventArgs e)
         {
-            short S = 0;
+            short total = 0;
             // Rows are read by handle from 0 to RowCount - 1, in the order the grid currently
             // shows them.
             for (short i = 0; i < GVList.RowCount; i++)
@@ -184,9 +181,9 @@ namespace QuickSMS
                 // literals. Each grid row gets one history row with the text built from its own
                 // values, and every row shares the same send date.
                 clsCon.ExecuteQuery("INSERT INTO SMSHistory (SMSGenerateDate,SMSString,SMSto,SMSSendDate) VALUES (#" + System.DateTime.Today.Date.ToString("dd/MMM/yyyy") + "#,'" + SMSMessage[GVList.GetDataRow(i)].Replace("'", "''") + "','" + GVList.GetRowCellValue(i,"PHONE").ToString().Replace("'", "''") + "',#" + dtpSendDate.DateTime.Date.ToString("dd/MMM/yyyy") + "#)", clsConnection.clsConnectionStatic.con);
-                S = (Int16)(S + 1);
+                total++;
             }
-            clsCon.MsgInfo("Total Message Generated : " + S.ToString().Trim(), "Message");
+            clsCon.MsgInfo("Total Message Generated : " + total.ToString().Trim(), "Message");
         }
 
         private void btnExit_Click(object sender, EventArgs e)
