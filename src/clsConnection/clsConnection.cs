@@ -105,7 +105,6 @@ namespace clsConnection
                 OleDbCommand cmd = new OleDbCommand(Qry, conn);
                 cmd.ExecuteNonQuery();
             }
-            clsCon = null;
         }
         public void ExecuteQuery(string Qry, OleDbConnection conn)
         {
@@ -124,7 +123,6 @@ namespace clsConnection
                 cmd.ExecuteNonQuery();
                 trans.Commit();
             }
-            clsCon = null;
         }
 
         /// <summary>
@@ -215,21 +213,12 @@ namespace clsConnection
             // Every part comes from the same instant, so no part is taken across a midnight or
             // an hour that passes in between.
             DateTime now = DateTime.Now;
-            DateTime today = now;
-            today = today.Date;
-            int year = today.Year;
-            today = now;
-            today = today.Date;
-            int month = today.Month;
-            today = now;
-            today = today.Date;
-            int day = today.Day;
-            today = now;
-            int hr = today.TimeOfDay.Hours;
-            today = now;
-            int min = today.TimeOfDay.Minutes;
-            today = now;
-            int sec = today.TimeOfDay.Seconds;
+            int year = now.Year;
+            int month = now.Month;
+            int day = now.Day;
+            int hr = now.TimeOfDay.Hours;
+            int min = now.TimeOfDay.Minutes;
+            int sec = now.TimeOfDay.Seconds;
 
             dt = new DateTime(year, month, day, hr, min, sec);
 
@@ -254,14 +243,12 @@ namespace clsConnection
         /// </summary>
         public string CreateQry(string OriginalQry, DevExpress.XtraEditors.XtraForm OriginalForm)
         {
-            string Qry = "";
-            return Qry;
+            return "";
         }
 
         public string CreateQry(string OriginalQry, System.Windows.Forms.Form OriginalForm)
         {
-            string Qry = "";
-            return Qry;
+            return "";
         }
     }
 }

@@ -45,21 +45,21 @@ namespace clsConnectionCR
         public DataSet getDataSet(string QryString)
         {
             clsConnectionCR obj = new clsConnectionCR();
-            OleDbDataAdapter MyCommand = new OleDbDataAdapter();
+            OleDbDataAdapter da = new OleDbDataAdapter();
             DataSet DS = new DataSet();
             using (OleDbConnection conn = obj.getcon())
             {
-                MyCommand.SelectCommand = new OleDbCommand(QryString, conn);
-                MyCommand.Fill(DS);
+                da.SelectCommand = new OleDbCommand(QryString, conn);
+                da.Fill(DS);
             }
             return DS;
         }
         public DataSet getDataSet(string QryString, OleDbConnection con)
         {
-            OleDbDataAdapter MyCommand = new OleDbDataAdapter();
-            MyCommand.SelectCommand = new OleDbCommand(QryString, con);
+            OleDbDataAdapter da = new OleDbDataAdapter();
+            da.SelectCommand = new OleDbCommand(QryString, con);
             DataSet DS = new DataSet();
-            MyCommand.Fill(DS);
+            da.Fill(DS);
             return DS;
         }
         public DataTable getDataTable(string QryString)
@@ -68,16 +68,16 @@ namespace clsConnectionCR
             DataTable Dt = new DataTable();
             using (OleDbConnection conn = obj.getcon())
             {
-                OleDbDataAdapter MyCommand = new OleDbDataAdapter(QryString, conn);
-                MyCommand.Fill(Dt);
+                OleDbDataAdapter da = new OleDbDataAdapter(QryString, conn);
+                da.Fill(Dt);
             }
             return Dt;
         }
         public DataTable getDataTable(string QryString, OleDbConnection con)
         {
             DataTable Dt = new DataTable();
-            OleDbDataAdapter MyCommand = new OleDbDataAdapter(QryString, con);
-            MyCommand.Fill(Dt);
+            OleDbDataAdapter da = new OleDbDataAdapter(QryString, con);
+            da.Fill(Dt);
             return Dt;
         }
         private DataTable getDataTableWithParams(string QryString, params object[] Values)
@@ -91,8 +91,8 @@ namespace clsConnectionCR
                 {
                     objCmd.Parameters.AddWithValue("@p" + i, Values[i] ?? string.Empty);
                 }
-                OleDbDataAdapter MyCommand = new OleDbDataAdapter(objCmd);
-                MyCommand.Fill(Dt);
+                OleDbDataAdapter da = new OleDbDataAdapter(objCmd);
+                da.Fill(Dt);
             }
             return Dt;
         }
@@ -104,7 +104,6 @@ namespace clsConnectionCR
                 OleDbCommand objCmd = new OleDbCommand(Qry, conn);
                 objCmd.ExecuteNonQuery();
             }
-            obj = null;
         }
         public void ExecuteQuery(string Qry, OleDbConnection conn)
         {
@@ -126,7 +125,6 @@ namespace clsConnectionCR
                 objCmd.ExecuteNonQuery();
                 myTransaction.Commit();
             }
-            obj = null;
         }
         /// <summary>
         /// Returns "" if the query returns no row, because ExecuteScalar then gives null.
@@ -155,31 +153,19 @@ namespace clsConnectionCR
         }
         public void MsgInfo(string Msg, string Caption)
         {
-            MessageBoxButtons btn = MessageBoxButtons.OK;
-            MessageBoxIcon mbi = MessageBoxIcon.Information;
-            MessageBoxDefaultButton def = MessageBoxDefaultButton.Button1;
-            XtraMessageBox.Show(Msg, Caption, btn, mbi, def);
+            XtraMessageBox.Show(Msg, Caption, MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
         }
         public void MsgError(string Msg, string Caption)
         {
-            MessageBoxButtons btn = MessageBoxButtons.OK;
-            MessageBoxIcon mbi = MessageBoxIcon.Error;
-            MessageBoxDefaultButton def = MessageBoxDefaultButton.Button1;
-            XtraMessageBox.Show(Msg, Caption, btn, mbi, def);
+            XtraMessageBox.Show(Msg, Caption, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
         }
         public void MsgQuestion(string Msg, string Caption)
         {
-            MessageBoxButtons btn = MessageBoxButtons.OK;
-            MessageBoxIcon mbi = MessageBoxIcon.Question;
-            MessageBoxDefaultButton def = MessageBoxDefaultButton.Button1;
-            XtraMessageBox.Show(Msg, Caption, btn, mbi, def);
+            XtraMessageBox.Show(Msg, Caption, MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
         }
         public void MsgWarning(string Msg, string Caption)
         {
-            MessageBoxButtons btn = MessageBoxButtons.OK;
-            MessageBoxIcon mbi = MessageBoxIcon.Warning;
-            MessageBoxDefaultButton def = MessageBoxDefaultButton.Button1;
-            XtraMessageBox.Show(Msg, Caption, btn, mbi, def);
+            XtraMessageBox.Show(Msg, Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
         }
         /// <summary>
         /// For YesNo and OKCancel, any other result (for example, closing the box) is reported as
@@ -201,10 +187,7 @@ namespace clsConnectionCR
 
             }
 
-            MessageBoxButtons btnDefault = MessageBoxButtons.OK;
-            MessageBoxIcon mbiDefault = MessageBoxIcon.Question;
-            MessageBoxDefaultButton defDefault = MessageBoxDefaultButton.Button1;
-            DialogResult dlgDefault = XtraMessageBox.Show(Msg, Caption, btnDefault, mbiDefault, defDefault);
+            XtraMessageBox.Show(Msg, Caption, MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 
             return DialogResult.OK;
         }
@@ -214,7 +197,7 @@ namespace clsConnectionCR
         /// </summary>
         public string getDateTime()
         {
-            DateTime DT = new DateTime();
+            DateTime DT;
             // Every part comes from the same instant.
             DateTime Now = DateTime.Now;
             int Yr = Now.Date.Year;
@@ -234,13 +217,11 @@ namespace clsConnectionCR
         }
         public string CreateQry(string OriginalQry, XtraForm OriginalForm)
         {
-            String tmp = "";
-            return tmp;
+            return "";
         }
         public string CreateQry(string OriginalQry, Form OriginalForm)
         {
-            String tmp = "";
-            return tmp;
+            return "";
         }
         /// <summary>
         /// Reads the SQL connection string from the Setting table through clsConnection. Every
@@ -258,32 +239,25 @@ namespace clsConnectionCR
         /// </summary>
         public void UpdateDataTable()
         {
-            clsConnectionCR con = new clsConnectionCR();
-            if (!CheckTableColumn("PIPDAMAS", "SMSSENTYN")) { con.ExecuteQuery("ALTER TABLE PIPDAMAS ADD SMSSENTYN VARCHAR(3)"); }
-            if (!CheckTableColumn("PIMAMAST", "SMSSENTYN")) { con.ExecuteQuery("ALTER TABLE PIMAMAST ADD SMSSENTYN VARCHAR(3)"); }
-            if (!CheckTableColumn("MMMEMBER", "SMSSENTYN")) { con.ExecuteQuery("ALTER TABLE MMMEMBER ADD SMSSENTYN VARCHAR(3)"); }
-            if (!CheckTableColumn("LOANMAST", "SMSSENTYN")) { con.ExecuteQuery("ALTER TABLE LOANMAST ADD SMSSENTYN VARCHAR(3)"); }
-            if (!CheckTableColumn("CSAVMAST", "SMSSENTYN")) { con.ExecuteQuery("ALTER TABLE CSAVMAST ADD SMSSENTYN VARCHAR(3)"); }
-            if (!CheckTableColumn("SAVEMAST", "SMSSENTYN")) { con.ExecuteQuery("ALTER TABLE SAVEMAST ADD SMSSENTYN VARCHAR(3)"); }
-            if (!CheckTableColumn("FDMASTER", "SMSSENTYN")) { con.ExecuteQuery("ALTER TABLE FDMASTER ADD SMSSENTYN VARCHAR(3)"); }
-            if (!CheckTableColumn("OMSAVEMAST", "SMSSENTYN")) { con.ExecuteQuery("ALTER TABLE OMSAVEMAST ADD SMSSENTYN VARCHAR(3)"); }
-            if (!CheckTableColumn("DSAVEMAST", "SMSSENTYN")) { con.ExecuteQuery("ALTER TABLE DSAVEMAST ADD SMSSENTYN VARCHAR(3)"); }
-            if (!CheckTableColumn("TRANMAST", "SMSSENTYN")) { con.ExecuteQuery("ALTER TABLE TRANMAST ADD SMSSENTYN VARCHAR(3)"); }
-            if (!CheckTableColumn("PIPGTRAN", "SMSSENTYN")) { con.ExecuteQuery("ALTER TABLE PIPGTRAN ADD SMSSENTYN VARCHAR(3)"); }
+            if (!CheckTableColumn("PIPDAMAS", "SMSSENTYN")) { ExecuteQuery("ALTER TABLE PIPDAMAS ADD SMSSENTYN VARCHAR(3)"); }
+            if (!CheckTableColumn("PIMAMAST", "SMSSENTYN")) { ExecuteQuery("ALTER TABLE PIMAMAST ADD SMSSENTYN VARCHAR(3)"); }
+            if (!CheckTableColumn("MMMEMBER", "SMSSENTYN")) { ExecuteQuery("ALTER TABLE MMMEMBER ADD SMSSENTYN VARCHAR(3)"); }
+            if (!CheckTableColumn("LOANMAST", "SMSSENTYN")) { ExecuteQuery("ALTER TABLE LOANMAST ADD SMSSENTYN VARCHAR(3)"); }
+            if (!CheckTableColumn("CSAVMAST", "SMSSENTYN")) { ExecuteQuery("ALTER TABLE CSAVMAST ADD SMSSENTYN VARCHAR(3)"); }
+            if (!CheckTableColumn("SAVEMAST", "SMSSENTYN")) { ExecuteQuery("ALTER TABLE SAVEMAST ADD SMSSENTYN VARCHAR(3)"); }
+            if (!CheckTableColumn("FDMASTER", "SMSSENTYN")) { ExecuteQuery("ALTER TABLE FDMASTER ADD SMSSENTYN VARCHAR(3)"); }
+            if (!CheckTableColumn("OMSAVEMAST", "SMSSENTYN")) { ExecuteQuery("ALTER TABLE OMSAVEMAST ADD SMSSENTYN VARCHAR(3)"); }
+            if (!CheckTableColumn("DSAVEMAST", "SMSSENTYN")) { ExecuteQuery("ALTER TABLE DSAVEMAST ADD SMSSENTYN VARCHAR(3)"); }
+            if (!CheckTableColumn("TRANMAST", "SMSSENTYN")) { ExecuteQuery("ALTER TABLE TRANMAST ADD SMSSENTYN VARCHAR(3)"); }
+            if (!CheckTableColumn("PIPGTRAN", "SMSSENTYN")) { ExecuteQuery("ALTER TABLE PIPGTRAN ADD SMSSENTYN VARCHAR(3)"); }
         }
         /// <summary>
         /// Matches by name against sysobjects of any type, not only tables.
         /// </summary>
         public bool ObjectExists(string ObName)
         {
-            clsConnectionCR cls = new clsConnectionCR();
-            bool res = false;
-            DataTable dt = cls.getDataTableWithParams("SELECT * FROM sysobjects WHERE Name=?", ObName);
-            if (dt.Rows.Count >= 1)
-            {
-                res = true;
-            }
-            return res;
+            DataTable dt = getDataTableWithParams("SELECT * FROM sysobjects WHERE Name=?", ObName);
+            return dt.Rows.Count >= 1;
         }
         /// <summary>
         /// Looks up the table's object id, then searches syscolumns for the column under that id.
@@ -291,18 +265,12 @@ namespace clsConnectionCR
         /// </summary>
         public bool CheckTableColumn(string TableName, string ColName)
         {
-            clsConnectionCR cls = new clsConnectionCR();
-            bool res = false;
-            DataTable dt = cls.getDataTableWithParams("SELECT * FROM sysobjects WHERE Name=?", TableName);
+            DataTable dt = getDataTableWithParams("SELECT * FROM sysobjects WHERE Name=?", TableName);
             string ID = dt.Rows[0]["ID"].ToString();
             // The id is concatenated into the query rather than passed as a parameter. It comes
             // from the numeric sysobjects id read above.
-            DataTable Dt = cls.getDataTableWithParams("SELECT * FROM syscolumns WHERE id=" + Convert.ToDouble(ID) + " and Name=?", ColName);
-            if (Dt.Rows.Count >= 1)
-            {
-                res = true;
-            }
-            return res;
+            DataTable Dt = getDataTableWithParams("SELECT * FROM syscolumns WHERE id=" + Convert.ToDouble(ID) + " and Name=?", ColName);
+            return Dt.Rows.Count >= 1;
         }
 
     }
