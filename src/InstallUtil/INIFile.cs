@@ -15,10 +15,10 @@ namespace InstallUtil
         private static extern int WritePrivateProfileString(string ApplicationName, string KeyName, string StrValue, string FileName);
         public static string ReadValue(string SectionName, string KeyName, string FileName)
         {
-            // The buffer is 0xff (255) characters, so longer values come back cut short. A missing
+            // The buffer is 255 characters, so longer values come back cut short. A missing
             // key returns the "" default, which Trim keeps empty.
-            StringBuilder ReturnString = new StringBuilder(0xff);
-            GetPrivateProfileString(SectionName, KeyName, "", ReturnString, 0xff, FileName);
+            StringBuilder ReturnString = new StringBuilder(255);
+            GetPrivateProfileString(SectionName, KeyName, "", ReturnString, 255, FileName);
             return ReturnString.ToString().Trim();
         }
 

@@ -33,8 +33,7 @@ namespace clsCommonFunctions
         {
 
             // For example, Left("ABCDE", 2) gives "AB".
-            string result = param.Substring(0, length);
-            return result;
+            return param.Substring(0, length);
         }
 
         ///Function to return a Right part of a sting
@@ -44,8 +43,7 @@ namespace clsCommonFunctions
             // Takes the last length characters, starting at Length - length. For example,
             // Right("ABCDE", 2) starts at index 3 and gives "DE". A length longer than param gives
             // a negative start and throws.
-            string result = param.Substring(param.Length - length, length);
-            return result;
+            return param.Substring(param.Length - length, length);
         }
 
         ///Function to return a Mid part of a sting
@@ -54,8 +52,7 @@ namespace clsCommonFunctions
 
             // Zero-based start. For example, Mid("ABCDE", 1, 3) gives "BCD". It throws when
             // startIndex + length runs past the end.
-            string result = param.Substring(startIndex, length);
-            return result;
+            return param.Substring(startIndex, length);
         }
 
         ///Function to return a Mid part of a sting
@@ -63,8 +60,7 @@ namespace clsCommonFunctions
         {
             // Returns everything from startIndex to the end. A startIndex equal to Length gives an
             // empty string.
-            string result = param.Substring(startIndex);
-            return result;
+            return param.Substring(startIndex);
         }
 
         /// <summary>
@@ -290,7 +286,7 @@ namespace clsCommonFunctions
             {
                 // The layout is keyed by user, grid, form and sub-form. Text values are escaped
                 // with SqlText, and UserID is an int so it needs no quoting.
-                DataTable dt = clsCon.getDataTable("select * from gridSetting where UserID = " + UserID + " and txtName = '" + SqlText(gridName) + "' and frmName = '" + SqlText(frmName) + "' and frmSubName = '" + SqlText(frmSubName) + "'"); ;
+                DataTable dt = clsCon.getDataTable("select * from gridSetting where UserID = " + UserID + " and txtName = '" + SqlText(gridName) + "' and frmName = '" + SqlText(frmName) + "' and frmSubName = '" + SqlText(frmSubName) + "'");
                 foreach (DataRow row in dt.Rows)
                 {
                     // colName must match a column already present in Es_Grid. An unknown name
@@ -351,7 +347,7 @@ namespace clsCommonFunctions
             {
                 // Any failure is reported through the connection's error box rather than thrown,
                 // so rows already applied stay applied.
-                clsCon.MsgError(ex.Message.ToString(), "setGridSetting");
+                clsCon.MsgError(ex.Message, "setGridSetting");
             }
 
         }
@@ -406,11 +402,9 @@ namespace clsCommonFunctions
         public void getAllFormName(ComboBoxEdit Collection)
         {
             System.Type baseType = typeof(DevExpress.XtraEditors.XtraForm);
-            System.Type[] TypeArray;
             // Only types in this assembly are scanned.
-            TypeArray = System.Reflection.Assembly.GetExecutingAssembly().GetTypes();
-            int i = default(int);
-            for (i = 0; i <= TypeArray.Length - 1; i++)
+            System.Type[] TypeArray = System.Reflection.Assembly.GetExecutingAssembly().GetTypes();
+            for (int i = 0; i <= TypeArray.Length - 1; i++)
             {
                 System.Type sourceType = TypeArray[i];
                 // XtraForm itself passes this test, and so do abstract subclasses of it.
@@ -419,7 +413,7 @@ namespace clsCommonFunctions
 
                     // Each entry is "ERP." followed by the short type name, for example
                     // "ERP.frmHistory", not the real namespace.
-                    Collection.Properties.Items.Add("ERP.".ToString() + sourceType.Name.ToString());
+                    Collection.Properties.Items.Add("ERP." + sourceType.Name);
                 }
             }
         }
@@ -610,7 +604,7 @@ namespace clsCommonFunctions
                 sw = new StreamWriter(sPathName, true);
 
                 // Each entry is the local time, the message and a blank line.
-                sw.WriteLine(Convert.ToDateTime(DateTime.Now) + " " + sMessage + Environment.NewLine);
+                sw.WriteLine(DateTime.Now + " " + sMessage + Environment.NewLine);
             }
             catch (Exception ex)
             {
@@ -640,10 +634,8 @@ namespace clsCommonFunctions
             // Reads ReportLayout from the shared static connection and returns its UTF-8 bytes as
             // a stream positioned at the start.
             clsConnection.clsConnection clsCon = new clsConnection.clsConnection();
-            MemoryStream ms = new MemoryStream();
             byte[] bn = System.Text.Encoding.UTF8.GetBytes(clsCon.getExecuteQuery("Select ReportLayout From ReportLayout Where ReportName='" + SqlText(ReportName) + "'", clsConnection.clsConnectionStatic.con));
-            MemoryStream memoryStream = new MemoryStream(bn);
-            return memoryStream;
+            return new MemoryStream(bn);
         }
     }
 }
